@@ -1,0 +1,379 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Windows.Forms;
+using Localization;
+
+namespace App.Dialogs
+{
+    public partial class PathSettingsDialog : DialogBase, IOpenTarget
+    {
+        public PathSettingsDialog(SettingKind _mode, int _handle) {
+            #region UI & init
+            dy(_mode);
+            dy(_handle);
+
+            // init UI component
+            this.InitializeComponent();
+            el();
+            // bind event handler
+            WireEvents();
+            #endregion
+        }
+
+        #region Value accessors
+
+        public string BuildValue() {
+            string item = StringTable.Text114();
+            string parameters = StringTable.Text114();
+            int count = parametersListBox.Items.Count;
+
+            for (int i = 0; i < count; i++)
+            {
+                item = parametersListBox.Items[i].ToString();
+
+                // A parameter is wrapped only when it contains the Text178 separator and is not
+                // already wrapped by Text819 at both its first two and its last two characters.
+                // This test reads two characters from each end, so an item shorter than two
+                // characters throws here.
+                bool needsQuotes = item.IndexOf(StringTable.Text178()) > -1
+                    && (!item.Substring(0, 2).Equals(StringTable.Text819())
+                        || !item.Substring(item.Length - 2, 2).Equals(StringTable.Text819()));
+                if (needsQuotes)
+                    item = StringTable.Text214() + item + StringTable.Text214();
+
+                // The separator goes between items only, never after the last one, so three items
+                // give "a b c" with two separators and no trailing one.
+                parameters += (i < count - 1) ? item + StringTable.Text178() : item;
+            }
+
+            // The stored value is file, separator, parameters, separator, folder. LoadValue finds
+            // the first and the last separator, so the parameter list may itself contain the
+            // separator, but the file path and the folder path must not.
+            return string.Concat(GetFilePath(), StringTable.Text246(), parameters, StringTable.Text246(), GetFolderPath());
+        }
+
+        public void LoadValue(string value) {
+            string separator = StringTable.Text246();
+            int first = value.IndexOf(separator);
+            int last = value.LastIndexOf(separator);
+
+            // Unless two distinct separators are found, the whole value is treated as a bare file
+            // path, and the folder and parameters are cleared.
+            if (first > -1 && last > first)
+            {
+                SetFilePath(value.Substring(0, first));
+                SetFolderPath(value.Substring(last + separator.Length));
+                // The parameters are appended without clearing first, so loading into a list that
+                // already holds items keeps the old items.
+                parametersListBox.Items.AddRange(ItemParser.kb(value));
+            }
+            else
+            {
+                filePathTextBox.Text = value;
+                folderPathTextBox.Text = null;
+                parametersListBox.Items.Clear();
+            }
+        }
+
+        public string GetFilePath() {
+            string path = filePathTextBox.Text;
+            // When dn is checked, the path is stored in the zj form. Otherwise a path in the zi
+            // form is turned back with zk, so the stored form always follows the checkbox and not
+            // the text box.
+            if (dn.Checked)
+            {
+                if (!FileNames.zi(path))
+                    path = FileNames.zj(path);
+            }
+            else if (FileNames.zi(path))
+            {
+                path = FileNames.zk(path);
+            }
+            return path;
+        }
+
+        public void SetFilePath(string path) {
+            filePathTextBox.Text = FileNames.zi(path) ? FileNames.zk(path) : path;
+        }
+
+        public string GetFolderPath() {
+            string path = folderPathTextBox.Text;
+            if (dn.Checked)
+            {
+                if (!FileNames.zi(path))
+                    path = FileNames.zj(path);
+            }
+            else if (FileNames.zi(path))
+            {
+                path = FileNames.zk(path);
+            }
+            return path;
+        }
+
+        public void SetFolderPath(string path) {
+            folderPathTextBox.Text = FileNames.zi(path) ? FileNames.zk(path) : path;
+        }
+
+        public bool GetFlag() {
+            return dp.Checked;
+        }
+
+        public void SetFlag(bool value) {
+            dp.Checked = value;
+        }
+
+        #endregion
+        
+        #region Form event handlers
+
+        private void PathSettingsDialog_Load(object sender, System.EventArgs e) {
+            parametersLabel.Text = StringTable.Text820();
+            // In Add mode the file browser opens at once. If no file is picked, the text box stays
+            // empty and the dialog closes before it is ever used.
+            if (dz() == SettingKind.Add)
+            {
+                this.Text = StringTable.Text821();
+                browseFileButton.PerformClick();
+
+                if(filePathTextBox.Text != null && filePathTextBox.Text != StringTable.Text114())
+                {
+                    dq.Focus();
+                    this.ActiveControl = dq;
+                }
+                else
+                {
+                    this.Close();
+                }
+            }
+            else
+            {
+                this.Text = StringTable.Text822();
+            }
+
+            Run();
+            PositionControls();
+        }
+
+        public void OnFlagChanged(object sender, System.EventArgs e) { dx(sender, e); PositionControls(); }
+        
+        private void SetFolderFromFilePath(string value) {
+            // Everything before the last Text133 becomes the folder. A value without Text133
+            // leaves the folder unchanged.
+            int last = value.LastIndexOf(StringTable.Text133());
+            if (last > -1)
+                folderPathTextBox.Text = value.Substring(0, last);
+        }        
+
+        private void addParameterButton_Click(object sender, System.EventArgs e) {
+
+            string text = null;
+
+            if (InputBox.js(this, StringTable.Text823(), StringTable.Text824(), ref text) == DialogResult.OK)
+            {
+                if (text != null && text != StringTable.Text114())
+                {
+                    // This test checks single Text214 characters at each end, while BuildValue
+                    // checks the two-character Text819. A parameter that passes here can therefore
+                    // be wrapped a second time on save.
+                    if (text.IndexOf(StringTable.Text178()) > -1 && (text.Substring(0, 1) != StringTable.Text214() || text.Substring(text.Length - 1, 1) != StringTable.Text214()))
+                        text = StringTable.Text214() + text + StringTable.Text214();
+                                        
+                    parametersListBox.Items.Add(text);
+                }
+            }
+        }        
+
+        private void removeParameterButton_Click(object sender, System.EventArgs e) {
+
+            int index = -1;
+
+            if (parametersListBox.SelectedItems.Count > 0)
+            {
+                // With MultiExtended selection, SelectedIndex gives the lowest selected index.
+                // Removing it repeatedly clears the whole selection from the top down, and index
+                // ends as the last index removed.
+                while (parametersListBox.SelectedItems.Count > 0)
+                {
+                    index = parametersListBox.SelectedIndex;
+                    parametersListBox.Items.RemoveAt(index);
+                }
+
+                if (parametersListBox.Items.Count > 0)
+                {
+                    // After removal, the item that moved into the last removed slot is selected.
+                    // If that slot is now past the end, the last item is selected instead.
+                    if (index >= 0 && index < parametersListBox.Items.Count)
+                    {
+                        parametersListBox.SetSelected(index, true);
+                    }
+                    else
+                    {
+                        parametersListBox.SetSelected(parametersListBox.Items.Count - 1, true);
+                    }
+                }
+
+            }
+            else
+            {
+                System.Windows.Forms.MessageBox.Show(StringTable.Text504(), System.Windows.Forms.Application.ProductName, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Asterisk);
+            }
+
+        }
+
+        private void browseFolderButton_Click(object sender, System.EventArgs e) {
+
+            FolderBrowserDialog dlg = new FolderBrowserDialog();
+
+            dlg.ShowNewFolderButton = false;
+
+            if (folderPathTextBox.Text != null && folderPathTextBox.Text.Length > 0)
+            {
+                if (FileNames.zi(filePathTextBox.Text))
+                    dlg.SelectedPath = FileNames.zk(folderPathTextBox.Text);
+                else
+                    dlg.SelectedPath = folderPathTextBox.Text;
+            }
+
+            if (dlg.ShowDialog(this) == DialogResult.OK)
+            {
+                folderPathTextBox.Text = dlg.SelectedPath;
+            }
+        }
+
+        private void browseFileButton_Click(object sender, System.EventArgs e) {
+
+            OpenFileDialog dlg = new OpenFileDialog();
+
+            dlg.Multiselect = false;
+            dlg.Filter = StringTable.Text825();
+            dlg.Title = this.Text;
+
+            int index;
+
+            if (filePathTextBox.Text != null && filePathTextBox.Text.Length > 0)
+            {
+                index = filePathTextBox.Text.LastIndexOf(StringTable.Text133());
+                // The index must be above zero, so a path whose only Text133 is its first
+                // character does not set an initial directory.
+                if (index > 0)
+                {
+                    if (FileNames.zi(filePathTextBox.Text))
+                        dlg.InitialDirectory = FileNames.zk(filePathTextBox.Text.Substring(0, index));
+                    else
+                        dlg.InitialDirectory = filePathTextBox.Text.Substring(0, index);
+                    dlg.FileName = filePathTextBox.Text.Substring(index + 1);
+                }
+            }
+
+            if (dlg.ShowDialog(this) == DialogResult.OK)
+            {
+                filePathTextBox.Text = dlg.FileName;
+                SetFolderFromFilePath(filePathTextBox.Text);
+            }
+        }
+
+        private void moveDownButton_Click(object sender, System.EventArgs e) {
+
+            System.Windows.Forms.ListBox.SelectedIndexCollection selectedIndices = parametersListBox.SelectedIndices;
+
+            if (selectedIndices.Count > 0)
+            {
+                // The loop walks from the bottom up so that a moved item is not met again. The
+                // last item is never moved because i starts one below it. Each item is copied to
+                // i+2 and the original at i is then removed, which leaves it at i+1.
+                for (int i = parametersListBox.Items.Count - 2; i >= 0; i--)
+                {
+                    if (selectedIndices.Contains(i))
+                    {
+                        parametersListBox.Items.Insert(i + 2, parametersListBox.Items[i]);
+                        parametersListBox.SetSelected(i + 2, true);
+                        parametersListBox.Items.RemoveAt(i);
+                    }
+                }
+            }
+            else
+            {
+                System.Windows.Forms.MessageBox.Show(StringTable.Text505(), System.Windows.Forms.Application.ProductName, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Asterisk);
+            }
+
+        }
+
+        private void moveUpButton_Click(object sender, System.EventArgs e) {
+
+            System.Windows.Forms.ListBox.SelectedIndexCollection selectedIndices = parametersListBox.SelectedIndices;
+
+            if (selectedIndices.Count > 0)
+            {
+                // The loop walks from the top down, and the first item never moves up. Each item
+                // is copied to i-1, which shifts the original to i+1, and that original is then
+                // removed.
+                for (int i = 1; i < parametersListBox.Items.Count; i++)
+                {
+                    if (selectedIndices.Contains(i))
+                    {
+                        parametersListBox.Items.Insert(i - 1, parametersListBox.Items[i]);
+                        parametersListBox.SetSelected(i - 1, true);
+                        parametersListBox.Items.RemoveAt(i + 1);
+                    }
+                }
+            }
+            else
+            {
+                System.Windows.Forms.MessageBox.Show(StringTable.Text506(), System.Windows.Forms.Application.ProductName, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Asterisk);
+            }
+
+        }
+
+        #endregion
+
+        public override void LoadFromSelectedItem(System.Windows.Forms.ListView lv) {
+            base.dy(lv);
+
+            if (dz() == SettingKind.Edit)
+            {
+                // Sub-item 1 holds the stored combined value, and sub-item 2 is compared with
+                // Text49 to set the flag. The flag is only ever set to true here, never cleared.
+                LoadValue(lv.SelectedItems[0].SubItems[1].Text);
+
+                if (lv.SelectedItems[0].SubItems[2].Text.Equals(StringTable.Text49()))
+                    this.dp.Checked = true;
+            }
+        }
+
+        public void WireEvents() {
+            dq.Click += this.eg;
+            dr.Click += this.ei;
+            dp.CheckedChanged += this.ea;
+            dn.CheckedChanged += this.dz;
+            dd.SelectedIndexChanged += this.eb;
+            df.SelectedIndexChanged += this.OnFlagChanged;
+            dg.Click += this.dy;
+            dm.Click += this.ed;
+        }
+
+        public void Run() {
+            ed(this);        
+        }
+
+        /// <summary>
+        /// Rows below df are restacked because dh may be hidden or resized. dl sits 15 pixels under
+        /// dh when dh is visible, otherwise 15 pixels under df, and dn and dp follow at 15 and 10
+        /// pixel gaps.
+        /// </summary>
+        public void PositionControls() {
+            // layout
+            if (dh.Visible)
+                dl.Top = dh.Top + dh.Height + 15;
+            else
+                dl.Top = df.Top + df.Height + 15;
+            dk.Top = dl.Top;
+            dm.Top = dl.Top - 1;
+
+            dn.Top = dl.Top + dl.Height + 15;
+            dp.Top = dn.Top + dn.Height + 10;
+
+            dy(dp);          
+        }
+    }
+}
