@@ -225,7 +225,10 @@ namespace App.Dialogs {
         Warning = 6,
         Info = 7,
         Debug = 8,
-        Trace = 9
+        Trace = 9,
+        Add = 10,
+        Edit = 11,
+        BulkEdit = 12
     }
 
     /// <summary>
@@ -235,7 +238,13 @@ namespace App.Dialogs {
         Files = 0,
         Folders = 1,
         Programs = 2,
-        Internet = 3
+        Internet = 3,
+        Trial = 4,
+        Invalid = 5,
+        Revoked = 6,
+        Licensed = 7,
+        // No licence restriction: the list window compares with this.
+        None = Licensed
     }
 
     /// <summary>

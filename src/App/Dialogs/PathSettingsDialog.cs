@@ -33,12 +33,11 @@ namespace App.Dialogs
                 item = parametersListBox.Items[i].ToString();
 
                 // A parameter is wrapped only when it contains the Text178 separator and is not
-                // already wrapped by Text819 at both its first two and its last two characters.
-                // This test reads two characters from each end, so an item shorter than two
-                // characters throws here.
+                // already wrapped by Text214 at its first and its last character, the same test
+                // that adding a parameter makes.
                 bool needsQuotes = item.IndexOf(StringTable.Text178()) > -1
-                    && (!item.Substring(0, 2).Equals(StringTable.Text819())
-                        || !item.Substring(item.Length - 2, 2).Equals(StringTable.Text819()));
+                    && (!item.Substring(0, 1).Equals(StringTable.Text214())
+                        || !item.Substring(item.Length - 1, 1).Equals(StringTable.Text214()));
                 if (needsQuotes)
                     item = StringTable.Text214() + item + StringTable.Text214();
 
@@ -173,9 +172,7 @@ namespace App.Dialogs
             {
                 if (text != null && text != StringTable.Text114())
                 {
-                    // This test checks single Text214 characters at each end, while BuildValue
-                    // checks the two-character Text819. A parameter that passes here can therefore
-                    // be wrapped a second time on save.
+                    // This test checks single Text214 characters at each end, as BuildValue does.
                     if (text.IndexOf(StringTable.Text178()) > -1 && (text.Substring(0, 1) != StringTable.Text214() || text.Substring(text.Length - 1, 1) != StringTable.Text214()))
                         text = StringTable.Text214() + text + StringTable.Text214();
                                         
