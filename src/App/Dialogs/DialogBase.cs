@@ -8,7 +8,8 @@ namespace App.Dialogs {
     /// The lower section that the item dialogs share: state, screen, position (with its location
     /// grid) and wait-time choices, the portable and admin boxes, OK and Cancel. The dialogs create
     /// the controls in their InitializeComponent under three naming schemes; each control is
-    /// declared once, and the other names refer to it. A dialog may leave out the position row.
+    /// declared once, and the other names refer to it. A dialog may leave out the position row or
+    /// the two boxes.
     /// </summary>
     public class DialogBase : Form {
         protected internal Label CategoryLabel;
@@ -99,8 +100,8 @@ namespace App.Dialogs {
             ValueLabel.Text = StringTable.Text40();
             if (thirdLabel != null) thirdLabel.Text = "Position:";
             FlagLabel.Text = "Wait:";
-            ActiveCheck.Text = "Portable paths";
-            OptionCheck.Text = "Run as administrator";
+            if (ActiveCheck != null) ActiveCheck.Text = "Portable paths";
+            if (OptionCheck != null) OptionCheck.Text = "Run as administrator";
             ApplyButton.Text = StringTable.Text3();
             CloseButton.Text = StringTable.Text1();
         }
@@ -116,7 +117,7 @@ namespace App.Dialogs {
             PositionLocation = Convert.ToInt32(item.SubItems[6].Tag);
             SelectIndex(thirdCombo, item.SubItems[5].Tag);
             SelectIndex(FlagCombo, item.SubItems[7].Tag);
-            ActiveCheck.Checked = FileNames.IsActive(item.SubItems[1].Text);
+            if (ActiveCheck != null) ActiveCheck.Checked = FileNames.IsActive(item.SubItems[1].Text);
         }
 
         private static void SelectIndex(ComboBox combo, object tag) {
