@@ -7,6 +7,7 @@ using System.Reflection;
 using System.Text;
 using System.Windows.Forms;
 using App.Dialogs;
+using Localization;
 using Xunit;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
@@ -28,12 +29,24 @@ namespace Tests {
             Directory.CreateDirectory(Path.GetDirectoryName(Log));
         }
 
+        /// <summary>
+        /// A fresh folder for one test, a fresh log, and a fresh trial: no marker, no day count.
+        /// </summary>
         public static string Folder(string name) {
+            FreshTrial();
             string folder = Path.Combine(Path.GetTempPath(), "list-opener-tests", name);
             if (Directory.Exists(folder)) Directory.Delete(folder, true);
             Directory.CreateDirectory(folder);
             File.Delete(Log);
             return folder;
+        }
+
+        public static readonly string Marker = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData), StringTable.Text144());
+
+        public static void FreshTrial() {
+            if (File.Exists(Marker)) File.SetAttributes(Marker, FileAttributes.Normal);
+            File.Delete(Marker);
+            RegistryHelper.WriteRegistryValue(StringTable.Text26(), StringTable.Text67(), 0);
         }
 
         /// <summary>Writes a list file; each item is its location and type.</summary>

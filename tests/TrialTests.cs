@@ -9,17 +9,13 @@ using static Tests.Helpers;
 namespace Tests {
     /// <summary>The trial: days used, tiers, the clock check and a stored licence.</summary>
     public class TrialTests : IDisposable {
-        static readonly string Marker = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData), StringTable.Text144());
-
         public TrialTests() {
-            Dispose();
+            FreshTrial();
         }
 
-        /// <summary>Starts each test, and leaves the next, on a fresh trial.</summary>
+        /// <summary>Leaves the next test on a fresh trial.</summary>
         public void Dispose() {
-            if (File.Exists(Marker)) File.SetAttributes(Marker, FileAttributes.Normal);
-            File.Delete(Marker);
-            RegistryHelper.WriteRegistryValue(StringTable.Text26(), StringTable.Text67(), 0);
+            FreshTrial();
         }
 
         static void WriteMarker(int daysUsed) {
@@ -60,8 +56,8 @@ namespace Tests {
 
         [Fact]
         public void ListWindowTitleGetsTheTrialSuffixFromTierOne() {
-            WriteMarker(4);
             string folder = Folder("suffix");
+            WriteMarker(4);
             string title = RunList(WriteList(folder + "/suffix.ifol", 1, ""), typeof(TrialTests), nameof(Title));
             Assert.StartsWith("suffix" + StringTable.Text180() + "U", title);
         }
