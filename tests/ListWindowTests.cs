@@ -22,13 +22,14 @@ namespace Tests {
             string list = WriteList(folder + "/menu.ifol", 1, "",
                 folder + "/a.txt", "txt", folder + "/docs/", "folder", "http://example.org/page", "internet", program, "program");
             string result = RunList(list, typeof(ListWindowTests), nameof(ShowItems));
-            Assert.Equal("menu|True|a.txt;docs;page;prog.sh -x|" + folder + "/a.txt;" + folder + "/docs/;http://example.org/page;" + folder + "/prog.sh -x", result);
+            Assert.Equal("menu|True|" + (1 + Catalog.Items.Length) + "|" + ModeNames.Names.Length + "|a.txt;docs;page;prog.sh -x|" + folder + "/a.txt;" + folder + "/docs/;http://example.org/page;" + folder + "/prog.sh -x", result);
         }
 
         static string ShowItems(FileListForm form) {
             ListView list = Field<ListView>(form, "FileList");
             Func<string> names = () => string.Join(";", list.Items.Cast<ListViewItem>().Select(item => item.Text));
-            string shown = form.Text + "|" + Field<Button>(form, "configToolButton").Visible + "|" + names();
+            string shown = form.Text + "|" + Field<Button>(form, "configToolButton").Visible + "|" + Field<ComboBox>(form, "comboTTRow").Items.Count
+                + "|" + Field<ComboBox>(form, "comboTTCol").Items.Count + "|" + names();
             Field<CheckBox>(form, "chkTile").Checked = true;
             shown += "|" + names();
             form.Close();

@@ -19,6 +19,7 @@ namespace Tests {
         }
 
         static void WriteMarker(int daysUsed) {
+            Directory.CreateDirectory(Path.GetDirectoryName(Marker));
             File.WriteAllText(Marker, new StringCipher(0).Encrypt(DateTime.Today.AddDays(7 - daysUsed).ToString(StringTable.Text148())));
             File.SetLastWriteTime(Marker, DateTime.Now.AddDays(-400));
         }

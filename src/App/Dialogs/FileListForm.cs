@@ -334,6 +334,8 @@ public class FileListForm : Form
     #region Form-Load
     private void WinLog_Load(object sender, EventArgs e)
     {
+        // Mono raises Load again when ShowInTaskbar recreates the handle below; the work runs once.
+        Load -= WinLog_Load;
         ButtonUpdatePosition();
         FileNames.Initialize();
         int DirectoryBackSlashPos1, DirectoryBackSlashPos2;
