@@ -23,6 +23,9 @@ namespace Tests {
                 folder + "/a.txt", "txt", folder + "/docs/", "folder", "http://example.org/page", "internet", program, "program");
             string result = RunList(list, typeof(ListWindowTests), nameof(ShowItems));
             Assert.Equal("menu|True|" + (1 + Catalog.Items.Length) + "|" + ModeNames.Names.Length + "|a.txt;docs;page;prog.sh -x|" + folder + "/a.txt;" + folder + "/docs/;http://example.org/page;" + folder + "/prog.sh -x", result);
+            // A count above the items found lists the items that are there.
+            File.WriteAllText(list, File.ReadAllText(WriteList(list, 1, "", folder + "/a.txt", "txt")).Replace("<Count>1<", "<Count>2<"));
+            Assert.EndsWith("|a.txt|" + folder + "/a.txt", RunList(list, typeof(ListWindowTests), nameof(ShowItems)));
         }
 
         static string ShowItems(FileListForm form) {

@@ -104,13 +104,13 @@ public class FileListForm : Form
         string tempValueString;
         int indexValue = Int32.MinValue;
         bool boolReturn = false;
+        int AppListTagCount = 0;
         try
         {
             // The array is sized from AppCouple, so ReadAndSetWindowState must run first. An item
             // element beyond that count throws IndexOutOfRangeException, which the catch below
             // reports, and the rest of the file is not read.
             WFD = new FileEntry[AppCouple];
-            int AppListTagCount = 0;
             while (xmlConfigReader.Read())
             {
                 switch (xmlConfigReader.NodeType)
@@ -263,6 +263,9 @@ public class FileListForm : Form
                 MessageBoxButtons.OK, MessageBoxIcon.Warning);
         }
         xmlConfigReader.Close();
+        // Only the items read whole are kept: a count above the items found, or reading that
+        // stopped partway, leaves no entry without its values.
+        if (AppListTagCount < WFD.Length) Array.Resize(ref WFD, AppListTagCount);
         return boolReturn;
     }
     #endregion
