@@ -248,9 +248,6 @@ namespace App.Dialogs
             ///* Use a try/catch in case anything fails */
             try
             {
-                // The file is opened and overwritten before the content is built.
-                writer = new StreamWriter(fileName, false);
-
                 ///* Create the whole thing before writing it to the file */
                 content.Append(header);
 
@@ -263,6 +260,10 @@ namespace App.Dialogs
 
                 content.Append(StringTable.Text135());
                 content.Append(BuildFooter(false));
+
+                // The file is opened and overwritten only once the content is built, so a
+                // failure while building it leaves the earlier file as it was.
+                writer = new StreamWriter(fileName, false);
 
                 ///* Save the whole thing */
                 writer.WriteLine(content.ToString());
@@ -589,8 +590,6 @@ namespace App.Dialogs
             ///* Use a try/catch in case anything fails */
             try
             {
-                writer = new StreamWriter(fileName, false);
-
                 ///* Create the whole thing before writing it to the file */
                 content.Append(header);
 
@@ -769,6 +768,10 @@ namespace App.Dialogs
                 content.Append(StringTable.Text684());
                 content.Append(BuildFooter(true));
                 content.Append(StringTable.Text685());
+
+                // The file is opened and overwritten only once the content is built, so a
+                // failure while building it leaves the earlier file as it was.
+                writer = new StreamWriter(fileName, false);
 
                 ///* Save the whole thing */
                 writer.WriteLine(content.ToString());
@@ -1158,6 +1161,7 @@ namespace App.Dialogs
 
                             result = false;
 
+                            reader.Close();
                             return result;
                         }
                     }
@@ -1171,6 +1175,7 @@ namespace App.Dialogs
 
                         result = false;
 
+                        reader.Close();
                         return result;
                     }
                 }
@@ -1225,6 +1230,21 @@ namespace App.Dialogs
                         subItems[0] = new ListViewItem.ListViewSubItem();
                         subItems[0].Text = (itemList.Items.Count + 1).ToString();
                         subItems[0].Tag = null;
+
+                        // Defaults for the fields a script does not hold, as in the XML loader.
+                        subItems[4] = new ListViewItem.ListViewSubItem();
+                        subItems[4].Tag = 0;
+                        subItems[4].Text = ModeNames.Names[0];
+
+                        subItems[5] = new ListViewItem.ListViewSubItem();
+                        subItems[5].Tag = 0;
+                        subItems[5].Text = TypeNames.Types[0].Name;
+
+                        subItems[6] = new ListViewItem.ListViewSubItem();
+                        subItems[6].Tag = 0;
+
+                        subItems[7] = new ListViewItem.ListViewSubItem();
+                        subItems[7].Tag = 2;
 
                         ///* Arguments */
                         if (line.TrimStart().StartsWith(StringTable.Text691()) && line.Contains(StringTable.Text645()))
@@ -1426,8 +1446,9 @@ namespace App.Dialogs
                             subItems[3].Text = Catalog.Entries[kindIndex].Name;
                         }
 
-                        // The item is added with the sub-items built above; subItems[4] and later
-                        // keep their default null, unlike in the XML loader.
+                        // The item is added with the sub-items built above.
+                        item = new ListViewItem(subItems, null);
+                        item.UseItemStyleForSubItems = false;
                         itemList.Items.Add(item);
                     }
                 }
