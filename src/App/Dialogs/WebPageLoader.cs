@@ -22,11 +22,13 @@ namespace App.Dialogs {
         
         /// <summary>
         /// Clears the ready flag before navigating so a poll never sees the previous page as done;
-        /// navigation errors are swallowed and leave it false.
+        /// navigation errors are swallowed and leave it false. Navigation is allowed for this call
+        /// alone: the page itself may not navigate once it has loaded.
         /// </summary>
         public void Navigate(string url) {
             try {
                 this.ready = false;
+                this.browser.AllowNavigation = true;
                 this.browser.Navigate(url);
             } catch (Exception) {
             }
@@ -38,6 +40,7 @@ namespace App.Dialogs {
         /// </summary>
         private void OnDocumentCompleted(object sender, WebBrowserDocumentCompletedEventArgs e) {
             if (this.browser.ReadyState == WebBrowserReadyState.Complete) {
+                this.browser.AllowNavigation = false;
                 this.ready = true;
             }
         }
