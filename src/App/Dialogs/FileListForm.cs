@@ -274,6 +274,7 @@ public class FileListForm : Form
     private void ClearAndSetAll(bool isShowExt)
     {
         FileList.Clear();
+        ImageList_large.Images.Clear();
         Bitmap pathicon;
         int i = 0;
         while (i < WFD.Length)
@@ -286,15 +287,15 @@ public class FileListForm : Form
                 }
                 else if (WFD[i].Label.Equals(StringTable.Text176()))
                 {
-                    pathicon = ExtractIconFromShell(WFD[i].Path).ToBitmap();
+                    using (Icon icon = ExtractIconFromShell(WFD[i].Path)) pathicon = icon.ToBitmap();
                 }
                 else if (WFD[i].Label.Equals(StringTable.Text177()) || WFD[i].Label.Equals(StringTable.Text49()))
                 {
-                    pathicon = Icon.ExtractAssociatedIcon(ItemParser.Resolve(WFD[i].Path, true)).ToBitmap();
+                    using (Icon icon = Icon.ExtractAssociatedIcon(ItemParser.Resolve(WFD[i].Path, true))) pathicon = icon.ToBitmap();
                 }
                 else
                 {
-                    pathicon = Icon.ExtractAssociatedIcon(WFD[i].Path).ToBitmap();
+                    using (Icon icon = Icon.ExtractAssociatedIcon(WFD[i].Path)) pathicon = icon.ToBitmap();
                 }
                 // The image key is the WFD index, and list items are added in the same order. That
                 // is why a ListViewItem's Index is used directly as the WFD index when opening.
@@ -789,12 +790,14 @@ public class FileListForm : Form
             {
                 if (SaveToConfig())
                 {
+                    processOnClose = false;
                     Application.Exit();
                 }
                 else
                 {
                     if (MessageBox.Show(StringTable.Text212(), Application.ProductName, MessageBoxButtons.YesNo, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button2) == DialogResult.Yes)
                     {
+                        processOnClose = false;
                         Application.Exit();
                     }
                 }
@@ -853,11 +856,11 @@ public class FileListForm : Form
 
     private void StartOptimizing()
     {
-        // Process.Start runs on a separate thread. This thread goes on to save and exit without
-        // waiting for it.
+        // The settings are saved first, so the new instance reads them. Process.Start then runs
+        // on a separate thread, and this one exits without waiting for it.
+        SaveToConfigWithTipCheck();
         System.Threading.Thread thread_parent = new System.Threading.Thread(new ThreadStart(ExecuteApp));
         thread_parent.Start();
-        SaveToConfigWithTipCheck();
     }
 
     private void ExecuteApp()

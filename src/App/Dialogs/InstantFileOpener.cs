@@ -103,6 +103,11 @@ namespace App.Dialogs
             {
                 MessageBox.Show(StringTable.Text33() + e.Message, Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Warning);
             }
+            finally
+            {
+                if (key != null)
+                    key.Close();
+            }
         }
     }
 
@@ -208,7 +213,8 @@ namespace App.Dialogs
                 root.SetValue(StringTable.Text114(), StringTable.Text754());
 
                 root.CreateSubKey(StringTable.Text754()).CreateSubKey(StringTable.Text755()).SetValue(StringTable.Text114(), cmdParam, RegistryValueKind.ExpandString);
-                if (extractCmd != null && !extractCmd.Equals(StringTable.Text114()))
+                // extractCmd is already wrapped, so an empty command stands as its wrapping alone.
+                if (extractCmd != null && !extractCmd.Equals(StringTable.Text214() + StringTable.Text748()))
                 {
                     root.CreateSubKey(StringTable.Text756()).CreateSubKey(StringTable.Text755()).SetValue(StringTable.Text114(), extractCmd, RegistryValueKind.ExpandString);
 

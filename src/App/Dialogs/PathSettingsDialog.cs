@@ -226,7 +226,7 @@ namespace App.Dialogs
 
             if (folderPathTextBox.Text != null && folderPathTextBox.Text.Length > 0)
             {
-                if (FileNames.zi(filePathTextBox.Text))
+                if (FileNames.zi(folderPathTextBox.Text))
                     dlg.SelectedPath = FileNames.zk(folderPathTextBox.Text);
                 else
                     dlg.SelectedPath = folderPathTextBox.Text;
@@ -236,6 +236,7 @@ namespace App.Dialogs
             {
                 folderPathTextBox.Text = dlg.SelectedPath;
             }
+            dlg.Dispose();
         }
 
         private void browseFileButton_Click(object sender, System.EventArgs e) {
@@ -268,6 +269,7 @@ namespace App.Dialogs
                 filePathTextBox.Text = dlg.FileName;
                 SetFolderFromFilePath(filePathTextBox.Text);
             }
+            dlg.Dispose();
         }
 
         private void moveDownButton_Click(object sender, System.EventArgs e) {
