@@ -165,7 +165,7 @@ namespace App.Dialogs {
             category = Convert.ToInt32(this.listView.SelectedItems[0].SubItems[3].Tag);
             value = Convert.ToInt32(this.listView.SelectedItems[0].SubItems[4].Tag);
             flag = Convert.ToInt32(this.listView.SelectedItems[0].SubItems[7].Tag);
-            active = FileNames.IsActive(this.listView.SelectedItems[0].SubItems[1].Text);
+            active = FileNames.IsRelative(this.listView.SelectedItems[0].SubItems[1].Text);
             option = this.listView.SelectedItems[0].SubItems[2].Text.Equals(Localization.StringTable.Text49());
             this.allOptionsKnown = true;
             if (this.listView.SelectedItems.Count > 1) {
@@ -179,7 +179,7 @@ namespace App.Dialogs {
                     if (!(Convert.ToInt32(this.listView.SelectedItems[i].SubItems[7].Tag) == flag)) {
                         flagDiffers = true;
                     }
-                    if (!(FileNames.IsActive(this.listView.SelectedItems[i].SubItems[1].Text) == active)) {
+                    if (!(FileNames.IsRelative(this.listView.SelectedItems[i].SubItems[1].Text) == active)) {
                         activeDiffers = true;
                     }
                     // A difference counts only when an entry shows the opposite known text; an

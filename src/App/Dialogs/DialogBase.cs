@@ -117,7 +117,7 @@ namespace App.Dialogs {
             PositionLocation = Convert.ToInt32(item.SubItems[6].Tag);
             SelectIndex(thirdCombo, item.SubItems[5].Tag);
             SelectIndex(FlagCombo, item.SubItems[7].Tag);
-            if (ActiveCheck != null) ActiveCheck.Checked = FileNames.IsActive(item.SubItems[1].Text);
+            if (ActiveCheck != null) ActiveCheck.Checked = FileNames.IsRelative(item.SubItems[1].Text);
         }
 
         private static void SelectIndex(ComboBox combo, object tag) {

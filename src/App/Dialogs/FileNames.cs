@@ -38,13 +38,5 @@ namespace App.Dialogs {
         public static string ToPortablePath(string path) {
             return path != null && path.StartsWith(Folder + Path.DirectorySeparatorChar) ? "." + path.Substring(Folder.Length) : path;
         }
-
-        public static bool zi(string path) { return IsRelative(path); }
-
-        public static bool IsActive(string path) { return IsRelative(path); }
-
-        public static string zj(string path) { return ToPortablePath(path); }
-
-        public static string zk(string path) { return ToFullPath(path); }
     }
 }

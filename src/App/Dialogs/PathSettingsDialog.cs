@@ -77,41 +77,41 @@ namespace App.Dialogs
 
         public string GetFilePath() {
             string path = filePathTextBox.Text;
-            // When dn is checked, the path is stored in the zj form. Otherwise a path in the zi
-            // form is turned back with zk, so the stored form always follows the checkbox and not
-            // the text box.
+            // When dn is checked, the path is stored in its portable form. Otherwise a portable
+            // path is turned back into its full form, so the stored form always follows the
+            // checkbox and not the text box.
             if (dn.Checked)
             {
-                if (!FileNames.zi(path))
-                    path = FileNames.zj(path);
+                if (!FileNames.IsRelative(path))
+                    path = FileNames.ToPortablePath(path);
             }
-            else if (FileNames.zi(path))
+            else if (FileNames.IsRelative(path))
             {
-                path = FileNames.zk(path);
+                path = FileNames.ToFullPath(path);
             }
             return path;
         }
 
         public void SetFilePath(string path) {
-            filePathTextBox.Text = FileNames.zi(path) ? FileNames.zk(path) : path;
+            filePathTextBox.Text = FileNames.IsRelative(path) ? FileNames.ToFullPath(path) : path;
         }
 
         public string GetFolderPath() {
             string path = folderPathTextBox.Text;
             if (dn.Checked)
             {
-                if (!FileNames.zi(path))
-                    path = FileNames.zj(path);
+                if (!FileNames.IsRelative(path))
+                    path = FileNames.ToPortablePath(path);
             }
-            else if (FileNames.zi(path))
+            else if (FileNames.IsRelative(path))
             {
-                path = FileNames.zk(path);
+                path = FileNames.ToFullPath(path);
             }
             return path;
         }
 
         public void SetFolderPath(string path) {
-            folderPathTextBox.Text = FileNames.zi(path) ? FileNames.zk(path) : path;
+            folderPathTextBox.Text = FileNames.IsRelative(path) ? FileNames.ToFullPath(path) : path;
         }
 
         public bool GetFlag() {
@@ -226,8 +226,8 @@ namespace App.Dialogs
 
             if (folderPathTextBox.Text != null && folderPathTextBox.Text.Length > 0)
             {
-                if (FileNames.zi(folderPathTextBox.Text))
-                    dlg.SelectedPath = FileNames.zk(folderPathTextBox.Text);
+                if (FileNames.IsRelative(folderPathTextBox.Text))
+                    dlg.SelectedPath = FileNames.ToFullPath(folderPathTextBox.Text);
                 else
                     dlg.SelectedPath = folderPathTextBox.Text;
             }
@@ -256,8 +256,8 @@ namespace App.Dialogs
                 // character does not set an initial directory.
                 if (index > 0)
                 {
-                    if (FileNames.zi(filePathTextBox.Text))
-                        dlg.InitialDirectory = FileNames.zk(filePathTextBox.Text.Substring(0, index));
+                    if (FileNames.IsRelative(filePathTextBox.Text))
+                        dlg.InitialDirectory = FileNames.ToFullPath(filePathTextBox.Text.Substring(0, index));
                     else
                         dlg.InitialDirectory = filePathTextBox.Text.Substring(0, index);
                     dlg.FileName = filePathTextBox.Text.Substring(index + 1);
