@@ -139,7 +139,7 @@ namespace Tests {
                 Field<TextBox>(picker, "pathTextBox").Text = "/usr/bin/browser";
                 Field<Button>(picker, "okButton").PerformClick();
                 Assert.False(picker.Visible);
-                Assert.Equal("/usr/bin/browser", ItemParser.DefaultParameters());
+                Assert.Equal("/usr/bin/browser", ItemParser.DefaultBrowser());
 
                 SourcePickerForm again = new SourcePickerForm();
                 again.Show();

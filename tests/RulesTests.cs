@@ -11,12 +11,12 @@ namespace Tests {
         public void JoinedProgramValueSplitsIntoFileParametersAndFolder() {
             string separator = StringTable.Text246();
             string value = "/bin/prog" + separator + "-x  \"a b\" -y" + separator + "/tmp";
-            Assert.Equal("/bin/prog", ItemParser.Resolve(value, true));
-            Assert.Equal("prog", ItemParser.Resolve(value, false));
-            Assert.Equal("-x  \"a b\" -y", ItemParser.Resolve(value));
-            Assert.Equal(new[] { "-x", "\"a b\"", "-y" }, ItemParser.kb(value));
-            Assert.Equal("", ItemParser.Resolve("/bin/prog"));
-            Assert.Empty(ItemParser.kb("/bin/prog"));
+            Assert.Equal("/bin/prog", ItemParser.ProgramFile(value, true));
+            Assert.Equal("prog", ItemParser.ProgramFile(value, false));
+            Assert.Equal("-x  \"a b\" -y", ItemParser.Parameters(value));
+            Assert.Equal(new[] { "-x", "\"a b\"", "-y" }, ItemParser.ParameterList(value));
+            Assert.Equal("", ItemParser.Parameters("/bin/prog"));
+            Assert.Empty(ItemParser.ParameterList("/bin/prog"));
         }
 
         [Fact]

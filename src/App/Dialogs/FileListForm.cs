@@ -51,7 +51,7 @@ public class FileListForm : Form
     /// 0 opens all items during Load and exits; 1 shows the window. Set by ReadConfigFile.
     /// </summary>
     int AutoOpenMode;
-    string ExecuteParametres;
+    string BrowserPath;
     /// <summary>
     /// Entries are in config order; an entry's index matches its list item Index and its image key.
     /// </summary>
@@ -177,13 +177,13 @@ public class FileListForm : Form
                             {
                                 if (xmlConfigReader.Value.Equals(StringTable.Text161()))
                                 {
-                                    // The Text161 value selects ItemParser's default parameters;
-                                    // any other text is passed as given.
-                                    ExecuteParametres = ItemParser.DefaultParameters();
+                                    // The Text161 value selects the browser chosen in the
+                                    // options; any other text is passed as given.
+                                    BrowserPath = ItemParser.DefaultBrowser();
                                 }
                                 else
                                 {
-                                    ExecuteParametres = xmlConfigReader.Value;
+                                    BrowserPath = xmlConfigReader.Value;
                                 }
                             }
                         }
@@ -291,7 +291,7 @@ public class FileListForm : Form
                 }
                 else if (WFD[i].Label.Equals(StringTable.Text177()) || WFD[i].Label.Equals(StringTable.Text49()))
                 {
-                    using (Icon icon = Icon.ExtractAssociatedIcon(ItemParser.Resolve(WFD[i].Path, true))) pathicon = icon.ToBitmap();
+                    using (Icon icon = Icon.ExtractAssociatedIcon(ItemParser.ProgramFile(WFD[i].Path, true))) pathicon = icon.ToBitmap();
                 }
                 else
                 {
@@ -308,7 +308,7 @@ public class FileListForm : Form
             }
             if (WFD[i].Label.Equals(StringTable.Text177()) || WFD[i].Label.Equals(StringTable.Text49()))
             {
-                FileList.Items.Add(ItemParser.Resolve(WFD[i].Path, isShowExt) + StringTable.Text178() + ItemParser.Resolve(WFD[i].Path), i.ToString());
+                FileList.Items.Add(ItemParser.ProgramFile(WFD[i].Path, isShowExt) + StringTable.Text178() + ItemParser.Parameters(WFD[i].Path), i.ToString());
             }
             else if (WFD[i].Label.Equals(StringTable.Text176()))
             {
@@ -704,7 +704,7 @@ public class FileListForm : Form
         // unchanged.
         if (comboTTCol.SelectedIndex == 0) mode = WFD[index].Top;
         else mode = comboTTCol.SelectedIndex;
-        ItemParser.Launch(null, -1, WFD[index].Path, WFD[index].Label, placement, mode, WFD[index].Width, WFD[index].Height, WFD[index].State, ExecuteParametres);
+        ItemParser.Launch(null, -1, WFD[index].Path, WFD[index].Label, placement, mode, WFD[index].Width, WFD[index].Height, WFD[index].State, BrowserPath);
         // With chkAO checked, opening any item goes through SaveToConfigWithTipCheck, which calls
         // Application.Exit unless saving failed and the user declines.
         if (chkAO.Checked)

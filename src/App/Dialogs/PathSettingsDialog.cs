@@ -65,7 +65,7 @@ namespace App.Dialogs
                 SetFolderPath(value.Substring(last + separator.Length));
                 // The parameters are appended without clearing first, so loading into a list that
                 // already holds items keeps the old items.
-                parametersListBox.Items.AddRange(ItemParser.kb(value));
+                parametersListBox.Items.AddRange(ItemParser.ParameterList(value));
             }
             else
             {
