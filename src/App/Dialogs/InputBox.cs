@@ -7,7 +7,7 @@ namespace App.Dialogs {
     /// Asks for one line of text.
     /// </summary>
     internal static class InputBox {
-        public static DialogResult js(IWin32Window owner, string prompt, string title, ref string text) {
+        public static DialogResult Show(IWin32Window owner, string prompt, string title, ref string text) {
             using (Form form = new Form()) {
                 Label label = new Label { Text = prompt, Location = new Point(8, 10), AutoSize = true };
                 TextBox box = new TextBox { Text = text, Location = new Point(8, 32), Width = 300 };

@@ -168,7 +168,7 @@ namespace App.Dialogs
 
             string text = null;
 
-            if (InputBox.js(this, StringTable.Text823(), StringTable.Text824(), ref text) == DialogResult.OK)
+            if (InputBox.Show(this, StringTable.Text823(), StringTable.Text824(), ref text) == DialogResult.OK)
             {
                 if (text != null && text != StringTable.Text114())
                 {
