@@ -17,8 +17,8 @@ namespace Example {
         }
 
         static void Print(string name, DialogResult result, DialogBase dialog, string value) {
-            Console.WriteLine(name + ": " + result + " " + value + " | " + dialog.CategoryCombo.SelectedItem + ", " + dialog.ValueCombo.SelectedItem
-                + (dialog.thirdCombo != null ? ", " + dialog.thirdCombo.SelectedItem + " " + dialog.PositionLocation : "") + ", " + dialog.FlagCombo.SelectedItem);
+            Console.WriteLine(name + ": " + result + " " + value + " | " + dialog.stateCombo.SelectedItem + ", " + dialog.screenCombo.SelectedItem
+                + (dialog.positionCombo != null ? ", " + dialog.positionCombo.SelectedItem + " " + dialog.PositionLocation : "") + ", " + dialog.timeoutCombo.SelectedItem);
         }
 
         [STAThread]
@@ -52,7 +52,7 @@ namespace Example {
 
             foreach (ListViewItem item in items.Items) item.Selected = true;
             BulkEditForm bulk = new BulkEditForm(items, 0);
-            Print("Bulk edit", bulk.ShowDialog(host), bulk, "portable " + bulk.ActiveCheck.CheckState + " admin " + bulk.OptionCheck.CheckState);
+            Print("Bulk edit", bulk.ShowDialog(host), bulk, "portable " + bulk.portableCheck.CheckState + " admin " + bulk.adminCheck.CheckState);
 
             Console.WriteLine("Browser: " + new SourcePickerForm().ShowDialog(host) + " default "
                 + RegistryHelper.ReadRegistryValue(StringTable.Text26(), StringTable.Text241(), true) + " custom "

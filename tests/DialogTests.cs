@@ -71,7 +71,7 @@ namespace Tests {
             PathSettingsDialog dialog = new PathSettingsDialog(SettingKind.Edit, 0);
             dialog.LoadValue(FileNames.ToPortablePath(file) + Separator + Separator + "/tmp");
             Assert.Equal(file, dialog.GetFilePath());
-            dialog.ActiveCheck.Checked = true;
+            dialog.portableCheck.Checked = true;
             Assert.Equal("." + Path.DirectorySeparatorChar + "prog" + Separator + Separator + "/tmp", dialog.BuildValue());
         }
 
@@ -104,18 +104,18 @@ namespace Tests {
             foreach (ListViewItem item in list.Items) item.Selected = true;
             BulkEditForm dialog = new BulkEditForm(list, 0);
             dialog.Show();
-            Assert.Equal(StringTable.Text37(), dialog.CategoryCombo.SelectedItem);
-            Assert.Equal(0, dialog.ValueCombo.SelectedIndex);
-            Assert.Equal(2, dialog.FlagCombo.SelectedIndex);
-            Assert.Equal(CheckState.Indeterminate, dialog.ActiveCheck.CheckState);
-            Assert.Equal(CheckState.Indeterminate, dialog.OptionCheck.CheckState);
-            Assert.True(dialog.OptionCheck.Visible);
+            Assert.Equal(StringTable.Text37(), dialog.stateCombo.SelectedItem);
+            Assert.Equal(0, dialog.screenCombo.SelectedIndex);
+            Assert.Equal(2, dialog.timeoutCombo.SelectedIndex);
+            Assert.Equal(CheckState.Indeterminate, dialog.portableCheck.CheckState);
+            Assert.Equal(CheckState.Indeterminate, dialog.adminCheck.CheckState);
+            Assert.True(dialog.adminCheck.Visible);
             dialog.Close();
 
             list.Items[2].SubItems[2].Text = "txt";
             dialog = new BulkEditForm(list, 0);
             dialog.Show();
-            Assert.False(dialog.OptionCheck.Visible);
+            Assert.False(dialog.adminCheck.Visible);
             dialog.Close();
 
             list.Items[0].Selected = false;

@@ -20,93 +20,93 @@ namespace App.Dialogs {
         
         private void InitializeComponent() {
             ComponentResourceManager resources = new ComponentResourceManager(typeof(BulkEditForm));
-            this.CategoryLabel = new Label();
-            this.CategoryCombo = new ComboBox();
-            this.ValueLabel = new Label();
-            this.ValueCombo = new ComboBox();
-            this.FlagLabel = new Label();
-            this.FlagCombo = new ComboBox();
-            this.BrowseIconButton = new Button();
-            this.ActiveCheck = new CheckBox();
-            this.OptionCheck = new CheckBox();
-            this.ApplyButton = new Button();
-            this.CloseButton = new Button();
+            this.stateLabel = new Label();
+            this.stateCombo = new ComboBox();
+            this.screenLabel = new Label();
+            this.screenCombo = new ComboBox();
+            this.timeoutLabel = new Label();
+            this.timeoutCombo = new ComboBox();
+            this.timeoutButton = new Button();
+            this.portableCheck = new CheckBox();
+            this.adminCheck = new CheckBox();
+            this.okButton = new Button();
+            this.cancelButton = new Button();
             this.SuspendLayout();
-            this.CategoryLabel.Location = new Point(8, 20);
-            this.CategoryLabel.Name = Localization.StringTable.Text234();
-            this.CategoryLabel.Size = new Size(0x5d, 0x17);
-            this.CategoryLabel.TabIndex = 0;
-            this.CategoryLabel.TextAlign = ContentAlignment.MiddleLeft;
-            this.CategoryCombo.DropDownStyle = ComboBoxStyle.DropDownList;
-            this.CategoryCombo.FormattingEnabled = true;
-            this.CategoryCombo.Location = new Point(0x6b, 20);
-            this.CategoryCombo.Size = new Size(0x55, 0x17);
-            this.CategoryCombo.TabIndex = 1;
-            this.ValueLabel.Location = new Point(8, 0x3a);
-            this.ValueLabel.Name = Localization.StringTable.Text232();
-            this.ValueLabel.Size = new Size(0x5d, 0x17);
-            this.ValueLabel.TabIndex = 2;
-            this.ValueLabel.TextAlign = ContentAlignment.MiddleLeft;
-            this.ValueCombo.DropDownStyle = ComboBoxStyle.DropDownList;
-            this.ValueCombo.FormattingEnabled = true;
-            this.ValueCombo.Location = new Point(0x6b, 0x3a);
-            this.ValueCombo.Name = Localization.StringTable.Text233();
-            this.ValueCombo.Size = new Size(0x55, 0x17);
-            this.ValueCombo.TabIndex = 3;
-            this.FlagLabel.Location = new Point(8, 0x60);
-            this.FlagLabel.Name = Localization.StringTable.Text796();
-            this.FlagLabel.Size = new Size(0x5d, 0x17);
-            this.FlagLabel.TabIndex = 4;
-            this.FlagLabel.TextAlign = ContentAlignment.MiddleLeft;
-            this.BrowseIconButton.Image = (Image) ImageResources.GetBitmap4();
-            this.FlagCombo.DropDownStyle = ComboBoxStyle.DropDownList;
-            this.FlagCombo.FormattingEnabled = true;
-            this.FlagCombo.Location = new Point(0x6b, 0x60);
-            this.FlagCombo.Name = Localization.StringTable.Text797();
-            this.FlagCombo.Size = new Size(0x55, 0x17);
-            this.FlagCombo.TabIndex = 5;
-            this.BrowseIconButton.Location = new Point(0xcf, 0x5f);
-            this.BrowseIconButton.Name = Localization.StringTable.Text798();
-            this.BrowseIconButton.Size = new Size(0x19, 0x19);
-            this.BrowseIconButton.TabIndex = 6;
-            this.BrowseIconButton.UseVisualStyleBackColor = true;
-            this.ActiveCheck.CheckAlign = ContentAlignment.MiddleRight;
-            this.ActiveCheck.Location = new Point(8, 0x86);
-            this.ActiveCheck.Name = Localization.StringTable.Text363();
-            this.ActiveCheck.Size = new Size(0x73, 0x17);
-            this.ActiveCheck.TabIndex = 7;
-            this.ActiveCheck.UseVisualStyleBackColor = true;
-            this.OptionCheck.CheckAlign = ContentAlignment.MiddleRight;
-            this.OptionCheck.Location = new Point(8, 0xa7);
-            this.OptionCheck.Name = Localization.StringTable.Text816();
-            this.OptionCheck.Size = new Size(0x73, 0x17);
-            this.OptionCheck.TabIndex = 8;
-            this.OptionCheck.UseVisualStyleBackColor = true;
-            this.ApplyButton.Location = new Point(0x20, 210);
-            this.ApplyButton.Name = Localization.StringTable.Text2();
-            this.ApplyButton.Size = new Size(0x4b, 0x1b);
-            this.ApplyButton.TabIndex = 100;
-            this.ApplyButton.UseVisualStyleBackColor = true;
-            this.CloseButton.DialogResult = DialogResult.Cancel;
-            this.CloseButton.Location = new Point(0x75, 210);
-            this.CloseButton.Name = Localization.StringTable.Text0();
-            this.CloseButton.Size = new Size(0x4b, 0x1b);
-            this.CloseButton.TabIndex = 0x65;
-            this.CloseButton.UseVisualStyleBackColor = true;
+            this.stateLabel.Location = new Point(8, 20);
+            this.stateLabel.Name = Localization.StringTable.Text234();
+            this.stateLabel.Size = new Size(0x5d, 0x17);
+            this.stateLabel.TabIndex = 0;
+            this.stateLabel.TextAlign = ContentAlignment.MiddleLeft;
+            this.stateCombo.DropDownStyle = ComboBoxStyle.DropDownList;
+            this.stateCombo.FormattingEnabled = true;
+            this.stateCombo.Location = new Point(0x6b, 20);
+            this.stateCombo.Size = new Size(0x55, 0x17);
+            this.stateCombo.TabIndex = 1;
+            this.screenLabel.Location = new Point(8, 0x3a);
+            this.screenLabel.Name = Localization.StringTable.Text232();
+            this.screenLabel.Size = new Size(0x5d, 0x17);
+            this.screenLabel.TabIndex = 2;
+            this.screenLabel.TextAlign = ContentAlignment.MiddleLeft;
+            this.screenCombo.DropDownStyle = ComboBoxStyle.DropDownList;
+            this.screenCombo.FormattingEnabled = true;
+            this.screenCombo.Location = new Point(0x6b, 0x3a);
+            this.screenCombo.Name = Localization.StringTable.Text233();
+            this.screenCombo.Size = new Size(0x55, 0x17);
+            this.screenCombo.TabIndex = 3;
+            this.timeoutLabel.Location = new Point(8, 0x60);
+            this.timeoutLabel.Name = Localization.StringTable.Text796();
+            this.timeoutLabel.Size = new Size(0x5d, 0x17);
+            this.timeoutLabel.TabIndex = 4;
+            this.timeoutLabel.TextAlign = ContentAlignment.MiddleLeft;
+            this.timeoutButton.Image = (Image) ImageResources.GetBitmap4();
+            this.timeoutCombo.DropDownStyle = ComboBoxStyle.DropDownList;
+            this.timeoutCombo.FormattingEnabled = true;
+            this.timeoutCombo.Location = new Point(0x6b, 0x60);
+            this.timeoutCombo.Name = Localization.StringTable.Text797();
+            this.timeoutCombo.Size = new Size(0x55, 0x17);
+            this.timeoutCombo.TabIndex = 5;
+            this.timeoutButton.Location = new Point(0xcf, 0x5f);
+            this.timeoutButton.Name = Localization.StringTable.Text798();
+            this.timeoutButton.Size = new Size(0x19, 0x19);
+            this.timeoutButton.TabIndex = 6;
+            this.timeoutButton.UseVisualStyleBackColor = true;
+            this.portableCheck.CheckAlign = ContentAlignment.MiddleRight;
+            this.portableCheck.Location = new Point(8, 0x86);
+            this.portableCheck.Name = Localization.StringTable.Text363();
+            this.portableCheck.Size = new Size(0x73, 0x17);
+            this.portableCheck.TabIndex = 7;
+            this.portableCheck.UseVisualStyleBackColor = true;
+            this.adminCheck.CheckAlign = ContentAlignment.MiddleRight;
+            this.adminCheck.Location = new Point(8, 0xa7);
+            this.adminCheck.Name = Localization.StringTable.Text816();
+            this.adminCheck.Size = new Size(0x73, 0x17);
+            this.adminCheck.TabIndex = 8;
+            this.adminCheck.UseVisualStyleBackColor = true;
+            this.okButton.Location = new Point(0x20, 210);
+            this.okButton.Name = Localization.StringTable.Text2();
+            this.okButton.Size = new Size(0x4b, 0x1b);
+            this.okButton.TabIndex = 100;
+            this.okButton.UseVisualStyleBackColor = true;
+            this.cancelButton.DialogResult = DialogResult.Cancel;
+            this.cancelButton.Location = new Point(0x75, 210);
+            this.cancelButton.Name = Localization.StringTable.Text0();
+            this.cancelButton.Size = new Size(0x4b, 0x1b);
+            this.cancelButton.TabIndex = 0x65;
+            this.cancelButton.UseVisualStyleBackColor = true;
             base.AutoScaleDimensions = new SizeF(7f, 15f);
             base.AutoScaleMode = AutoScaleMode.Font;
-            base.CancelButton = this.CloseButton;
+            base.CancelButton = this.cancelButton;
             base.ClientSize = new Size(0xcb, 0xf9);
-            base.Controls.Add(this.ValueLabel);
-            base.Controls.Add(this.ValueCombo);
-            base.Controls.Add(this.CategoryLabel);
-            base.Controls.Add(this.CategoryCombo);
-            base.Controls.Add(this.FlagLabel);
-            base.Controls.Add(this.FlagCombo);
-            base.Controls.Add(this.ActiveCheck);
-            base.Controls.Add(this.OptionCheck);
-            base.Controls.Add(this.ApplyButton);
-            base.Controls.Add(this.CloseButton);
+            base.Controls.Add(this.screenLabel);
+            base.Controls.Add(this.screenCombo);
+            base.Controls.Add(this.stateLabel);
+            base.Controls.Add(this.stateCombo);
+            base.Controls.Add(this.timeoutLabel);
+            base.Controls.Add(this.timeoutCombo);
+            base.Controls.Add(this.portableCheck);
+            base.Controls.Add(this.adminCheck);
+            base.Controls.Add(this.okButton);
+            base.Controls.Add(this.cancelButton);
             base.Font = new Font(Localization.StringTable.Text22(), 9f, FontStyle.Regular, GraphicsUnit.Point, 0);
             base.FormBorderStyle = FormBorderStyle.FixedToolWindow;
             base.Icon = (Icon) resources.GetObject(Localization.StringTable.Text23());
@@ -194,49 +194,49 @@ namespace App.Dialogs {
                 // For a mixed field, an extra item is appended and selected, so the real choices
                 // keep their indexes.
                 if (categoryDiffers) {
-                    this.CategoryCombo.Items.Add(Localization.StringTable.Text37());
-                    this.CategoryCombo.SelectedIndex = this.CategoryCombo.Items.Count - 1;
+                    this.stateCombo.Items.Add(Localization.StringTable.Text37());
+                    this.stateCombo.SelectedIndex = this.stateCombo.Items.Count - 1;
                 } else {
-                    this.CategoryCombo.SelectedIndex = category;
+                    this.stateCombo.SelectedIndex = category;
                 }
-                if (this.ActiveCheck != null) {
+                if (this.portableCheck != null) {
                     // ThreeState is set after CheckState, so it is already on when the check box
                     // shows Indeterminate.
                     if (activeDiffers) {
-                        this.ActiveCheck.CheckState = CheckState.Indeterminate;
-                        this.ActiveCheck.ThreeState = true;
+                        this.portableCheck.CheckState = CheckState.Indeterminate;
+                        this.portableCheck.ThreeState = true;
                     } else {
-                        this.ActiveCheck.Checked = active;
-                        this.ActiveCheck.ThreeState = false;
+                        this.portableCheck.Checked = active;
+                        this.portableCheck.ThreeState = false;
                     }
                 }
                 if (valueDiffers) {
-                    this.ValueCombo.Items.Add(Localization.StringTable.Text37());
-                    this.ValueCombo.SelectedIndex = this.ValueCombo.Items.Count - 1;
+                    this.screenCombo.Items.Add(Localization.StringTable.Text37());
+                    this.screenCombo.SelectedIndex = this.screenCombo.Items.Count - 1;
                 } else {
-                    this.ValueCombo.SelectedIndex = value;
+                    this.screenCombo.SelectedIndex = value;
                 }
                 if (flagDiffers) {
-                    this.FlagCombo.Items.Add(Localization.StringTable.Text37());
-                    this.FlagCombo.SelectedIndex = this.FlagCombo.Items.Count - 1;
+                    this.timeoutCombo.Items.Add(Localization.StringTable.Text37());
+                    this.timeoutCombo.SelectedIndex = this.timeoutCombo.Items.Count - 1;
                 } else {
-                    this.FlagCombo.SelectedIndex = flag;
+                    this.timeoutCombo.SelectedIndex = flag;
                 }
-                if (this.OptionCheck != null) {
+                if (this.adminCheck != null) {
                     if (optionDiffers) {
-                        this.OptionCheck.CheckState = CheckState.Indeterminate;
-                        this.OptionCheck.ThreeState = true;
+                        this.adminCheck.CheckState = CheckState.Indeterminate;
+                        this.adminCheck.ThreeState = true;
                     } else {
-                        this.OptionCheck.Checked = option;
-                        this.OptionCheck.ThreeState = false;
+                        this.adminCheck.Checked = option;
+                        this.adminCheck.ThreeState = false;
                     }
                 }
                 // Hides the option check when any option text is unknown, so the mixed state
                 // cannot be edited there.
                 if (!this.allOptionsKnown) {
-                    this.OptionCheck.Visible = false;
+                    this.adminCheck.Visible = false;
                 } else {
-                    this.OptionCheck.Visible = true;
+                    this.adminCheck.Visible = true;
                 }
             } else {
                 MessageBox.Show(Localization.StringTable.Text843(), Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
@@ -247,11 +247,11 @@ namespace App.Dialogs {
         }
         
         public void WireEvents() {
-            this.ApplyButton.Click += new EventHandler(this.ApplyButtonClick);
-            this.CloseButton.Click += new EventHandler(this.CloseButtonClick);
-            this.ActiveCheck.CheckedChanged += new EventHandler(this.ActiveCheckChanged);
-            this.ValueCombo.SelectedIndexChanged += new EventHandler(this.ValueComboChanged);
-            this.BrowseIconButton.Click += new EventHandler(this.BrowseIconClick);
+            this.okButton.Click += new EventHandler(this.OkButtonClick);
+            this.cancelButton.Click += new EventHandler(this.CancelButtonClick);
+            this.portableCheck.CheckedChanged += new EventHandler(this.PortableCheckChanged);
+            this.screenCombo.SelectedIndexChanged += new EventHandler(this.ScreenComboChanged);
+            this.timeoutButton.Click += new EventHandler(this.TimeoutButtonClick);
         }
 
         public void Run() {
@@ -262,10 +262,10 @@ namespace App.Dialogs {
         /// Focuses the option check when it is shown and the active check otherwise.
         /// </summary>
         public void FocusActiveControl() {
-            if (this.OptionCheck.Visible) {
-                this.FocusControl(this.OptionCheck);
+            if (this.adminCheck.Visible) {
+                this.FocusControl(this.adminCheck);
             } else {
-                this.FocusControl(this.ActiveCheck);
+                this.FocusControl(this.portableCheck);
             }
         }
 

@@ -12,24 +12,24 @@ namespace App.Dialogs {
 		private Label hintLabel;
 		private System.ComponentModel.IContainer components = null;
 		public LinkListDialog(SettingKind kind, int value) {
-			dy(kind);
-			dy(value);
+			SetSettingKind(kind);
+			SetItemIndex(value);
 			InitializeComponent();
-			el();
+			LoadChoices();
 			WireEvents();
 		}
 		public void WireEvents() {
-			okButton.Click += new System.EventHandler(eg);
-			cancelButton.Click += new System.EventHandler(ei);
-			secondCombo.SelectedIndexChanged += new System.EventHandler(OnSecondSelectionChanged);
-			// The third combo is wired to OnFirstSelectionChanged and the second to
-			// OnSecondSelectionChanged; both end by recomputing the layout.
-			thirdCombo.SelectedIndexChanged += new System.EventHandler(OnFirstSelectionChanged);
-			addButton.Click += new System.EventHandler(dy);
-			removeButton.Click += new System.EventHandler(ed);
+			okButton.Click += new System.EventHandler(OkButtonClick);
+			cancelButton.Click += new System.EventHandler(CancelButtonClick);
+			screenCombo.SelectedIndexChanged += new System.EventHandler(OnScreenChanged);
+			// The position combo is wired to OnPositionChanged and the screen combo to
+			// OnScreenChanged; both end by recomputing the layout.
+			positionCombo.SelectedIndexChanged += new System.EventHandler(OnPositionChanged);
+			positionButton.Click += new System.EventHandler(PositionButtonClick);
+			timeoutButton.Click += new System.EventHandler(TimeoutButtonClick);
 		}
 		public void Run() {
-			ed(this);
+			ApplyStyle(this);
 		}
 		public string GetEditedText() {
 			return editedText;
@@ -39,16 +39,16 @@ namespace App.Dialogs {
 		}
 		public void RefreshLayout() {
 			// Width follows the right-most visible control plus a 16 px margin.
-			if(!addButton.Visible && !removeButton.Visible) Width = thirdCombo.Left + thirdCombo.Width + 16;
-			else Width = addButton.Left + addButton.Width + 16;
-			if(!separatorPanel.Visible) fourthCombo.Top = thirdCombo.Top + thirdCombo.Height + 15;
-			else fourthCombo.Top = separatorPanel.Top + separatorPanel.Height + 15;
-			warningLabel.Top = fourthCombo.Top;
-			removeButton.Top = fourthCombo.Top - 1;
-			dy(fourthCombo);
+			if(!positionButton.Visible && !timeoutButton.Visible) Width = positionCombo.Left + positionCombo.Width + 16;
+			else Width = positionButton.Left + positionButton.Width + 16;
+			if(!positionGrid.Visible) timeoutCombo.Top = positionCombo.Top + positionCombo.Height + 15;
+			else timeoutCombo.Top = positionGrid.Top + positionGrid.Height + 15;
+			timeoutLabel.Top = timeoutCombo.Top;
+			timeoutButton.Top = timeoutCombo.Top - 1;
+			PlaceButtonsBelow(timeoutCombo);
 		}
-		public void OnFirstSelectionChanged(object sender, System.EventArgs e) {
-			dx(sender, e);
+		public void OnPositionChanged(object sender, System.EventArgs e) {
+			PositionComboChanged(sender, e);
 			RefreshLayout();
 		}
 		private void OnDialogLoad(object sender, System.EventArgs e) {
@@ -75,7 +75,7 @@ namespace App.Dialogs {
 				MessageBox.Show(StringTable.Text784(), Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 				valid = false;
 			}
-			if(valid) valid = dy();
+			if(valid) valid = ValidateChoices();
 			if(valid) {
 				string link, line;
 				string[] lines = linksTextBox.Lines;
@@ -103,8 +103,8 @@ namespace App.Dialogs {
 			}
 			return valid;
 		}
-		public void OnSecondSelectionChanged(object sender, System.EventArgs e) {
-			eb(sender, e);
+		public void OnScreenChanged(object sender, System.EventArgs e) {
+			ScreenComboChanged(sender, e);
 			RefreshLayout();
 		}
 		protected override void Dispose(bool disposing) {
@@ -117,21 +117,21 @@ namespace App.Dialogs {
 			linksLabel = new Label();
 			linksTextBox = new TextBox();
 			hintLabel = new Label();
-			firstLabel = new Label();
-			firstCombo = new ComboBox();
-			secondLabel = new Label();
-			secondCombo = new ComboBox();
-			thirdLabel = new Label();
-			thirdCombo = new ComboBox();
-			addButton = new Button();
-			separatorPanel = new Panel();
-			warningIcon = new PictureBox();
-			warningLabel = new Label();
-			fourthCombo = new ComboBox();
-			removeButton = new Button();
+			stateLabel = new Label();
+			stateCombo = new ComboBox();
+			screenLabel = new Label();
+			screenCombo = new ComboBox();
+			positionLabel = new Label();
+			positionCombo = new ComboBox();
+			positionButton = new Button();
+			positionGrid = new Panel();
+			positionIcon = new PictureBox();
+			timeoutLabel = new Label();
+			timeoutCombo = new ComboBox();
+			timeoutButton = new Button();
 			okButton = new Button();
 			cancelButton = new Button();
-			((ISupportInitialize)(warningIcon)).BeginInit();
+			((ISupportInitialize)(positionIcon)).BeginInit();
 			SuspendLayout();
 			linksLabel.Location = new System.Drawing.Point(8, 10);
 			linksLabel.Name = StringTable.Text786();
@@ -150,76 +150,76 @@ namespace App.Dialogs {
 			hintLabel.Size = new System.Drawing.Size(311, 15);
 			hintLabel.TabIndex = 2;
 			hintLabel.Text = StringTable.Text790();
-			firstLabel.Location = new System.Drawing.Point(770, 27);
-			firstLabel.Name = StringTable.Text234();
-			firstLabel.Size = new System.Drawing.Size(93, 23);
-			firstLabel.TabIndex = 3;
-			firstLabel.TextAlign = ContentAlignment.MiddleLeft;
-			firstCombo.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-			firstCombo.FormattingEnabled = true;
-			firstCombo.Location = new System.Drawing.Point(875, 27);
-			firstCombo.Name = StringTable.Text236();
-			firstCombo.Size = new System.Drawing.Size(85, 23);
-			firstCombo.TabIndex = 4;
-			secondLabel.Location = new System.Drawing.Point(770, 65);
-			secondLabel.Name = StringTable.Text232();
-			secondLabel.Size = new System.Drawing.Size(100, 23);
-			secondLabel.TabIndex = 5;
-			secondLabel.TextAlign = ContentAlignment.MiddleLeft;
-			secondCombo.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-			secondCombo.FormattingEnabled = true;
-			secondCombo.Location = new System.Drawing.Point(875, 65);
-			secondCombo.Name = StringTable.Text233();
-			secondCombo.Size = new System.Drawing.Size(85, 23);
-			secondCombo.TabIndex = 6;
-			thirdLabel.Location = new System.Drawing.Point(770, 103);
-			thirdLabel.Name = StringTable.Text791();
-			thirdLabel.Size = new System.Drawing.Size(100, 23);
-			thirdLabel.TabIndex = 7;
-			thirdLabel.TextAlign = ContentAlignment.MiddleLeft;
-			thirdCombo.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-			thirdCombo.FormattingEnabled = true;
-			thirdCombo.Location = new System.Drawing.Point(875, 103);
-			thirdCombo.Name = StringTable.Text792();
-			thirdCombo.Size = new System.Drawing.Size(85, 23);
-			thirdCombo.TabIndex = 8;
-			addButton.Image = ImageResources.GetBitmap4();
-			addButton.Location = new System.Drawing.Point(965, 102);
-			addButton.Name = StringTable.Text793();
-			addButton.Size = new System.Drawing.Size(25, 25);
-			addButton.TabIndex = 9;
-			addButton.UseVisualStyleBackColor = true;
-			separatorPanel.AutoSize = true;
-			separatorPanel.BorderStyle = BorderStyle.FixedSingle;
-			separatorPanel.Location = new System.Drawing.Point(875, 131);
-			separatorPanel.Name = StringTable.Text794();
-			separatorPanel.Size = new System.Drawing.Size(5, 5);
-			separatorPanel.TabIndex = 10;
-			warningIcon.Image = ImageResources.GetBitmap6();
-			warningIcon.Location = new System.Drawing.Point(819, 145);
-			warningIcon.Name = StringTable.Text795();
-			warningIcon.Size = new System.Drawing.Size(50, 30);
-			warningIcon.SizeMode = PictureBoxSizeMode.AutoSize;
-			warningIcon.TabIndex = 50;
-			warningIcon.TabStop = false;
-			warningIcon.Visible = false;
-			warningLabel.Location = new System.Drawing.Point(770, 141);
-			warningLabel.Name = StringTable.Text796();
-			warningLabel.Size = new System.Drawing.Size(100, 23);
-			warningLabel.TabIndex = 51;
-			warningLabel.TextAlign = ContentAlignment.MiddleLeft;
-			fourthCombo.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-			fourthCombo.FormattingEnabled = true;
-			fourthCombo.Location = new System.Drawing.Point(875, 141);
-			fourthCombo.Name = StringTable.Text797();
-			fourthCombo.Size = new System.Drawing.Size(85, 23);
-			fourthCombo.TabIndex = 52;
-			removeButton.Image = ImageResources.GetBitmap4();
-			removeButton.Location = new System.Drawing.Point(965, 140);
-			removeButton.Name = StringTable.Text798();
-			removeButton.Size = new System.Drawing.Size(25, 25);
-			removeButton.TabIndex = 53;
-			removeButton.UseVisualStyleBackColor = true;
+			stateLabel.Location = new System.Drawing.Point(770, 27);
+			stateLabel.Name = StringTable.Text234();
+			stateLabel.Size = new System.Drawing.Size(93, 23);
+			stateLabel.TabIndex = 3;
+			stateLabel.TextAlign = ContentAlignment.MiddleLeft;
+			stateCombo.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+			stateCombo.FormattingEnabled = true;
+			stateCombo.Location = new System.Drawing.Point(875, 27);
+			stateCombo.Name = StringTable.Text236();
+			stateCombo.Size = new System.Drawing.Size(85, 23);
+			stateCombo.TabIndex = 4;
+			screenLabel.Location = new System.Drawing.Point(770, 65);
+			screenLabel.Name = StringTable.Text232();
+			screenLabel.Size = new System.Drawing.Size(100, 23);
+			screenLabel.TabIndex = 5;
+			screenLabel.TextAlign = ContentAlignment.MiddleLeft;
+			screenCombo.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+			screenCombo.FormattingEnabled = true;
+			screenCombo.Location = new System.Drawing.Point(875, 65);
+			screenCombo.Name = StringTable.Text233();
+			screenCombo.Size = new System.Drawing.Size(85, 23);
+			screenCombo.TabIndex = 6;
+			positionLabel.Location = new System.Drawing.Point(770, 103);
+			positionLabel.Name = StringTable.Text791();
+			positionLabel.Size = new System.Drawing.Size(100, 23);
+			positionLabel.TabIndex = 7;
+			positionLabel.TextAlign = ContentAlignment.MiddleLeft;
+			positionCombo.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+			positionCombo.FormattingEnabled = true;
+			positionCombo.Location = new System.Drawing.Point(875, 103);
+			positionCombo.Name = StringTable.Text792();
+			positionCombo.Size = new System.Drawing.Size(85, 23);
+			positionCombo.TabIndex = 8;
+			positionButton.Image = ImageResources.GetBitmap4();
+			positionButton.Location = new System.Drawing.Point(965, 102);
+			positionButton.Name = StringTable.Text793();
+			positionButton.Size = new System.Drawing.Size(25, 25);
+			positionButton.TabIndex = 9;
+			positionButton.UseVisualStyleBackColor = true;
+			positionGrid.AutoSize = true;
+			positionGrid.BorderStyle = BorderStyle.FixedSingle;
+			positionGrid.Location = new System.Drawing.Point(875, 131);
+			positionGrid.Name = StringTable.Text794();
+			positionGrid.Size = new System.Drawing.Size(5, 5);
+			positionGrid.TabIndex = 10;
+			positionIcon.Image = ImageResources.GetBitmap6();
+			positionIcon.Location = new System.Drawing.Point(819, 145);
+			positionIcon.Name = StringTable.Text795();
+			positionIcon.Size = new System.Drawing.Size(50, 30);
+			positionIcon.SizeMode = PictureBoxSizeMode.AutoSize;
+			positionIcon.TabIndex = 50;
+			positionIcon.TabStop = false;
+			positionIcon.Visible = false;
+			timeoutLabel.Location = new System.Drawing.Point(770, 141);
+			timeoutLabel.Name = StringTable.Text796();
+			timeoutLabel.Size = new System.Drawing.Size(100, 23);
+			timeoutLabel.TabIndex = 51;
+			timeoutLabel.TextAlign = ContentAlignment.MiddleLeft;
+			timeoutCombo.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+			timeoutCombo.FormattingEnabled = true;
+			timeoutCombo.Location = new System.Drawing.Point(875, 141);
+			timeoutCombo.Name = StringTable.Text797();
+			timeoutCombo.Size = new System.Drawing.Size(85, 23);
+			timeoutCombo.TabIndex = 52;
+			timeoutButton.Image = ImageResources.GetBitmap4();
+			timeoutButton.Location = new System.Drawing.Point(965, 140);
+			timeoutButton.Name = StringTable.Text798();
+			timeoutButton.Size = new System.Drawing.Size(25, 25);
+			timeoutButton.TabIndex = 53;
+			timeoutButton.UseVisualStyleBackColor = true;
 			okButton.Location = new System.Drawing.Point(800, 184);
 			okButton.Name = StringTable.Text2();
 			okButton.Size = new System.Drawing.Size(75, 27);
@@ -238,18 +238,18 @@ namespace App.Dialogs {
 			Controls.Add(linksLabel);
 			Controls.Add(linksTextBox);
 			Controls.Add(hintLabel);
-			Controls.Add(firstLabel);
-			Controls.Add(firstCombo);
-			Controls.Add(secondLabel);
-			Controls.Add(secondCombo);
-			Controls.Add(thirdLabel);
-			Controls.Add(thirdCombo);
-			Controls.Add(addButton);
-			Controls.Add(separatorPanel);
-			Controls.Add(warningIcon);
-			Controls.Add(warningLabel);
-			Controls.Add(fourthCombo);
-			Controls.Add(removeButton);
+			Controls.Add(stateLabel);
+			Controls.Add(stateCombo);
+			Controls.Add(screenLabel);
+			Controls.Add(screenCombo);
+			Controls.Add(positionLabel);
+			Controls.Add(positionCombo);
+			Controls.Add(positionButton);
+			Controls.Add(positionGrid);
+			Controls.Add(positionIcon);
+			Controls.Add(timeoutLabel);
+			Controls.Add(timeoutCombo);
+			Controls.Add(timeoutButton);
 			Controls.Add(okButton);
 			Controls.Add(cancelButton);
 			Font = new System.Drawing.Font(StringTable.Text22(), 9F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(0)));
@@ -263,7 +263,7 @@ namespace App.Dialogs {
 			StartPosition = FormStartPosition.CenterParent;
 			Text = StringTable.Text431();
 			Load += new EventHandler(OnDialogLoad);
-			((ISupportInitialize)(warningIcon)).EndInit();
+			((ISupportInitialize)(positionIcon)).EndInit();
 			ResumeLayout(false);
 			PerformLayout();
 		}

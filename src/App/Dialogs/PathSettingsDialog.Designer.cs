@@ -39,23 +39,23 @@ namespace App.Dialogs
             this.folderPathLabel = new Label();
             this.folderPathTextBox = new TextBox();
             this.browseFolderButton = new Button();
-            this.da = new Label();
-            this.db = new ComboBox();
-            this.dc = new Label();
-            this.dd = new ComboBox();
-            this.de = new Label();
-            this.df = new ComboBox();
-            this.dg = new Button();
-            this.dh = new Panel();
-            this.dj = new PictureBox();
-            this.dk = new Label();
-            this.dl = new ComboBox();
-            this.dm = new Button();
-            this.dn = new CheckBox();
-            this.dp = new CheckBox();
-            this.dq = new Button();
-            this.dr = new Button();
-            ((ISupportInitialize)(this.dj)).BeginInit();
+            this.stateLabel = new Label();
+            this.stateCombo = new ComboBox();
+            this.screenLabel = new Label();
+            this.screenCombo = new ComboBox();
+            this.positionLabel = new Label();
+            this.positionCombo = new ComboBox();
+            this.positionButton = new Button();
+            this.positionGrid = new Panel();
+            this.positionIcon = new PictureBox();
+            this.timeoutLabel = new Label();
+            this.timeoutCombo = new ComboBox();
+            this.timeoutButton = new Button();
+            this.portableCheck = new CheckBox();
+            this.adminCheck = new CheckBox();
+            this.okButton = new Button();
+            this.cancelButton = new Button();
+            ((ISupportInitialize)(this.positionIcon)).BeginInit();
             this.SuspendLayout();
             // 
             // filePathLabel
@@ -170,152 +170,152 @@ namespace App.Dialogs
             this.browseFolderButton.UseVisualStyleBackColor = true;
             this.browseFolderButton.Click += this.browseFolderButton_Click;
             // 
-            // da
+            // stateLabel
             // 
-            this.da.Location = new System.Drawing.Point(8, 205);
-            this.da.Name = StringTable.Text234();
-            this.da.Size = new System.Drawing.Size(84, 23);
-            this.da.TabIndex = 12;
-            this.da.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            this.stateLabel.Location = new System.Drawing.Point(8, 205);
+            this.stateLabel.Name = StringTable.Text234();
+            this.stateLabel.Size = new System.Drawing.Size(84, 23);
+            this.stateLabel.TabIndex = 12;
+            this.stateLabel.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             // 
-            // db
+            // stateCombo
             // 
-            this.db.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-            this.db.FormattingEnabled = true;
-            this.db.Location = new System.Drawing.Point(114, 205);
-            this.db.Name = StringTable.Text236();
-            this.db.Size = new System.Drawing.Size(85, 23);
-            this.db.TabIndex = 13;
+            this.stateCombo.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.stateCombo.FormattingEnabled = true;
+            this.stateCombo.Location = new System.Drawing.Point(114, 205);
+            this.stateCombo.Name = StringTable.Text236();
+            this.stateCombo.Size = new System.Drawing.Size(85, 23);
+            this.stateCombo.TabIndex = 13;
             // 
-            // dc
+            // screenLabel
             // 
-            this.dc.Location = new System.Drawing.Point(8, 243);
-            this.dc.Name = StringTable.Text232();
-            this.dc.Size = new System.Drawing.Size(100, 23);
-            this.dc.TabIndex = 14;
-            this.dc.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            this.screenLabel.Location = new System.Drawing.Point(8, 243);
+            this.screenLabel.Name = StringTable.Text232();
+            this.screenLabel.Size = new System.Drawing.Size(100, 23);
+            this.screenLabel.TabIndex = 14;
+            this.screenLabel.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             // 
-            // dd
+            // screenCombo
             // 
-            this.dd.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-            this.dd.FormattingEnabled = true;
-            this.dd.Location = new System.Drawing.Point(114, 243);
-            this.dd.Name = StringTable.Text233();
-            this.dd.Size = new System.Drawing.Size(85, 23);
-            this.dd.TabIndex = 15;
+            this.screenCombo.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.screenCombo.FormattingEnabled = true;
+            this.screenCombo.Location = new System.Drawing.Point(114, 243);
+            this.screenCombo.Name = StringTable.Text233();
+            this.screenCombo.Size = new System.Drawing.Size(85, 23);
+            this.screenCombo.TabIndex = 15;
             // 
-            // de
+            // positionLabel
             // 
-            this.de.Location = new System.Drawing.Point(8, 281);
-            this.de.Name = StringTable.Text791();
-            this.de.Size = new System.Drawing.Size(100, 23);
-            this.de.TabIndex = 16;
-            this.de.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            this.positionLabel.Location = new System.Drawing.Point(8, 281);
+            this.positionLabel.Name = StringTable.Text791();
+            this.positionLabel.Size = new System.Drawing.Size(100, 23);
+            this.positionLabel.TabIndex = 16;
+            this.positionLabel.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             // 
-            // df
+            // positionCombo
             // 
-            this.df.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-            this.df.FormattingEnabled = true;
-            this.df.Location = new System.Drawing.Point(114, 281);
-            this.df.Name = StringTable.Text792();
-            this.df.Size = new System.Drawing.Size(85, 23);
-            this.df.TabIndex = 17;
+            this.positionCombo.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.positionCombo.FormattingEnabled = true;
+            this.positionCombo.Location = new System.Drawing.Point(114, 281);
+            this.positionCombo.Name = StringTable.Text792();
+            this.positionCombo.Size = new System.Drawing.Size(85, 23);
+            this.positionCombo.TabIndex = 17;
             // 
-            // dg
+            // positionButton
             // 
-            this.dg.Image = ImageResources.GetBitmap4();
-            this.dg.Location = new System.Drawing.Point(204, 280);
-            this.dg.Name = StringTable.Text793();
-            this.dg.Size = new System.Drawing.Size(25, 25);
-            this.dg.TabIndex = 18;
-            this.dg.UseVisualStyleBackColor = true;
+            this.positionButton.Image = ImageResources.GetBitmap4();
+            this.positionButton.Location = new System.Drawing.Point(204, 280);
+            this.positionButton.Name = StringTable.Text793();
+            this.positionButton.Size = new System.Drawing.Size(25, 25);
+            this.positionButton.TabIndex = 18;
+            this.positionButton.UseVisualStyleBackColor = true;
             // 
-            // dh
+            // positionGrid
             // 
-            this.dh.AutoSize = true;
-            this.dh.BorderStyle = BorderStyle.FixedSingle;
-            this.dh.Location = new System.Drawing.Point(114, 309);
-            this.dh.Name = StringTable.Text794();
-            this.dh.Size = new System.Drawing.Size(5, 5);
-            this.dh.TabIndex = 19;
+            this.positionGrid.AutoSize = true;
+            this.positionGrid.BorderStyle = BorderStyle.FixedSingle;
+            this.positionGrid.Location = new System.Drawing.Point(114, 309);
+            this.positionGrid.Name = StringTable.Text794();
+            this.positionGrid.Size = new System.Drawing.Size(5, 5);
+            this.positionGrid.TabIndex = 19;
             // 
-            // dj
+            // positionIcon
             // 
-            this.dj.Image = ImageResources.GetBitmap6();
-            this.dj.Location = new System.Drawing.Point(63, 319);
-            this.dj.Name = StringTable.Text795();
-            this.dj.Size = new System.Drawing.Size(50, 30);
-            this.dj.SizeMode = PictureBoxSizeMode.AutoSize;
-            this.dj.TabIndex = 50;
-            this.dj.TabStop = false;
-            this.dj.Visible = false;
+            this.positionIcon.Image = ImageResources.GetBitmap6();
+            this.positionIcon.Location = new System.Drawing.Point(63, 319);
+            this.positionIcon.Name = StringTable.Text795();
+            this.positionIcon.Size = new System.Drawing.Size(50, 30);
+            this.positionIcon.SizeMode = PictureBoxSizeMode.AutoSize;
+            this.positionIcon.TabIndex = 50;
+            this.positionIcon.TabStop = false;
+            this.positionIcon.Visible = false;
             // 
-            // dk
+            // timeoutLabel
             // 
-            this.dk.Location = new System.Drawing.Point(8, 319);
-            this.dk.Name = StringTable.Text796();
-            this.dk.Size = new System.Drawing.Size(93, 23);
-            this.dk.TabIndex = 51;
-            this.dk.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            this.timeoutLabel.Location = new System.Drawing.Point(8, 319);
+            this.timeoutLabel.Name = StringTable.Text796();
+            this.timeoutLabel.Size = new System.Drawing.Size(93, 23);
+            this.timeoutLabel.TabIndex = 51;
+            this.timeoutLabel.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             // 
-            // dl
+            // timeoutCombo
             // 
-            this.dl.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-            this.dl.FormattingEnabled = true;
-            this.dl.Location = new System.Drawing.Point(114, 319);
-            this.dl.Name = StringTable.Text797();
-            this.dl.Size = new System.Drawing.Size(85, 23);
-            this.dl.TabIndex = 52;
+            this.timeoutCombo.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.timeoutCombo.FormattingEnabled = true;
+            this.timeoutCombo.Location = new System.Drawing.Point(114, 319);
+            this.timeoutCombo.Name = StringTable.Text797();
+            this.timeoutCombo.Size = new System.Drawing.Size(85, 23);
+            this.timeoutCombo.TabIndex = 52;
             // 
-            // dm
+            // timeoutButton
             // 
-            this.dm.Image = ImageResources.GetBitmap4();
-            this.dm.Location = new System.Drawing.Point(204, 318);
-            this.dm.Name = StringTable.Text798();
-            this.dm.Size = new System.Drawing.Size(25, 25);
-            this.dm.TabIndex = 53;
-            this.dm.UseVisualStyleBackColor = true;
+            this.timeoutButton.Image = ImageResources.GetBitmap4();
+            this.timeoutButton.Location = new System.Drawing.Point(204, 318);
+            this.timeoutButton.Name = StringTable.Text798();
+            this.timeoutButton.Size = new System.Drawing.Size(25, 25);
+            this.timeoutButton.TabIndex = 53;
+            this.timeoutButton.UseVisualStyleBackColor = true;
             // 
-            // dn
+            // portableCheck
             // 
-            this.dn.CheckAlign = System.Drawing.ContentAlignment.MiddleRight;
-            this.dn.Location = new System.Drawing.Point(8, 357);
-            this.dn.Name = StringTable.Text363();
-            this.dn.Size = new System.Drawing.Size(120, 23);
-            this.dn.TabIndex = 54;
-            this.dn.UseVisualStyleBackColor = true;
+            this.portableCheck.CheckAlign = System.Drawing.ContentAlignment.MiddleRight;
+            this.portableCheck.Location = new System.Drawing.Point(8, 357);
+            this.portableCheck.Name = StringTable.Text363();
+            this.portableCheck.Size = new System.Drawing.Size(120, 23);
+            this.portableCheck.TabIndex = 54;
+            this.portableCheck.UseVisualStyleBackColor = true;
             // 
-            // dp
+            // adminCheck
             // 
-            this.dp.CheckAlign = System.Drawing.ContentAlignment.MiddleRight;
-            this.dp.Location = new System.Drawing.Point(8, 390);
-            this.dp.Name = StringTable.Text816();
-            this.dp.Size = new System.Drawing.Size(120, 23);
-            this.dp.TabIndex = 55;
-            this.dp.UseVisualStyleBackColor = true;
+            this.adminCheck.CheckAlign = System.Drawing.ContentAlignment.MiddleRight;
+            this.adminCheck.Location = new System.Drawing.Point(8, 390);
+            this.adminCheck.Name = StringTable.Text816();
+            this.adminCheck.Size = new System.Drawing.Size(120, 23);
+            this.adminCheck.TabIndex = 55;
+            this.adminCheck.UseVisualStyleBackColor = true;
             // 
-            // dq
+            // okButton
             // 
-            this.dq.Location = new System.Drawing.Point(344, 433);
-            this.dq.Name = StringTable.Text2();
-            this.dq.Size = new System.Drawing.Size(75, 27);
-            this.dq.TabIndex = 100;
-            this.dq.UseVisualStyleBackColor = true;
+            this.okButton.Location = new System.Drawing.Point(344, 433);
+            this.okButton.Name = StringTable.Text2();
+            this.okButton.Size = new System.Drawing.Size(75, 27);
+            this.okButton.TabIndex = 100;
+            this.okButton.UseVisualStyleBackColor = true;
             // 
-            // dr
+            // cancelButton
             // 
-            this.dr.DialogResult = System.Windows.Forms.DialogResult.Cancel;
-            this.dr.Location = new System.Drawing.Point(429, 433);
-            this.dr.Name = StringTable.Text0();
-            this.dr.Size = new System.Drawing.Size(75, 27);
-            this.dr.TabIndex = 101;
-            this.dr.UseVisualStyleBackColor = true;
+            this.cancelButton.DialogResult = System.Windows.Forms.DialogResult.Cancel;
+            this.cancelButton.Location = new System.Drawing.Point(429, 433);
+            this.cancelButton.Name = StringTable.Text0();
+            this.cancelButton.Size = new System.Drawing.Size(75, 27);
+            this.cancelButton.TabIndex = 101;
+            this.cancelButton.UseVisualStyleBackColor = true;
             // 
             // PathSettingsDialog
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(7F, 15F);
             this.AutoScaleMode = AutoScaleMode.Font;
-            this.CancelButton = this.dr;
+            this.CancelButton = this.cancelButton;
             this.ClientSize = new System.Drawing.Size(515, 475);
             this.Controls.Add(this.filePathLabel);
             this.Controls.Add(this.filePathTextBox);
@@ -329,22 +329,22 @@ namespace App.Dialogs
             this.Controls.Add(this.folderPathLabel);
             this.Controls.Add(this.folderPathTextBox);
             this.Controls.Add(this.browseFolderButton);
-            this.Controls.Add(this.da);
-            this.Controls.Add(this.db);
-            this.Controls.Add(this.dc);
-            this.Controls.Add(this.dd);
-            this.Controls.Add(this.de);
-            this.Controls.Add(this.df);
-            this.Controls.Add(this.dg);
-            this.Controls.Add(this.dh);
-            this.Controls.Add(this.dj);
-            this.Controls.Add(this.dk);
-            this.Controls.Add(this.dl);
-            this.Controls.Add(this.dm);
-            this.Controls.Add(this.dn);
-            this.Controls.Add(this.dp);
-            this.Controls.Add(this.dq);
-            this.Controls.Add(this.dr);
+            this.Controls.Add(this.stateLabel);
+            this.Controls.Add(this.stateCombo);
+            this.Controls.Add(this.screenLabel);
+            this.Controls.Add(this.screenCombo);
+            this.Controls.Add(this.positionLabel);
+            this.Controls.Add(this.positionCombo);
+            this.Controls.Add(this.positionButton);
+            this.Controls.Add(this.positionGrid);
+            this.Controls.Add(this.positionIcon);
+            this.Controls.Add(this.timeoutLabel);
+            this.Controls.Add(this.timeoutCombo);
+            this.Controls.Add(this.timeoutButton);
+            this.Controls.Add(this.portableCheck);
+            this.Controls.Add(this.adminCheck);
+            this.Controls.Add(this.okButton);
+            this.Controls.Add(this.cancelButton);
             this.Font = new System.Drawing.Font(StringTable.Text22(), 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.FormBorderStyle = FormBorderStyle.FixedToolWindow;
             this.KeyPreview = true;
@@ -356,7 +356,7 @@ namespace App.Dialogs
             this.StartPosition = FormStartPosition.CenterParent;
             this.Text = StringTable.Text818();
             this.Load += this.PathSettingsDialog_Load;
-            ((ISupportInitialize)(this.dj)).EndInit();
+            ((ISupportInitialize)(this.positionIcon)).EndInit();
             this.ResumeLayout(false);
             this.PerformLayout();
         }

@@ -10,12 +10,12 @@ namespace App.Dialogs
     {
         public PathSettingsDialog(SettingKind _mode, int _handle) {
             #region UI & init
-            dy(_mode);
-            dy(_handle);
+            SetSettingKind(_mode);
+            SetItemIndex(_handle);
 
             // init UI component
             this.InitializeComponent();
-            el();
+            LoadChoices();
             // bind event handler
             WireEvents();
             #endregion
@@ -77,10 +77,10 @@ namespace App.Dialogs
 
         public string GetFilePath() {
             string path = filePathTextBox.Text;
-            // When dn is checked, the path is stored in its portable form. Otherwise a portable
-            // path is turned back into its full form, so the stored form always follows the
-            // checkbox and not the text box.
-            if (dn.Checked)
+            // When the portable box is checked, the path is stored in its portable form. Otherwise
+            // a portable path is turned back into its full form, so the stored form always follows
+            // the checkbox and not the text box.
+            if (portableCheck.Checked)
             {
                 if (!FileNames.IsRelative(path))
                     path = FileNames.ToPortablePath(path);
@@ -98,7 +98,7 @@ namespace App.Dialogs
 
         public string GetFolderPath() {
             string path = folderPathTextBox.Text;
-            if (dn.Checked)
+            if (portableCheck.Checked)
             {
                 if (!FileNames.IsRelative(path))
                     path = FileNames.ToPortablePath(path);
@@ -115,11 +115,11 @@ namespace App.Dialogs
         }
 
         public bool GetFlag() {
-            return dp.Checked;
+            return adminCheck.Checked;
         }
 
         public void SetFlag(bool value) {
-            dp.Checked = value;
+            adminCheck.Checked = value;
         }
 
         #endregion
@@ -130,15 +130,15 @@ namespace App.Dialogs
             parametersLabel.Text = StringTable.Text820();
             // In Add mode the file browser opens at once. If no file is picked, the text box stays
             // empty and the dialog closes before it is ever used.
-            if (dz() == SettingKind.Add)
+            if (GetSettingKind() == SettingKind.Add)
             {
                 this.Text = StringTable.Text821();
                 browseFileButton.PerformClick();
 
                 if(filePathTextBox.Text != null && filePathTextBox.Text != StringTable.Text114())
                 {
-                    dq.Focus();
-                    this.ActiveControl = dq;
+                    okButton.Focus();
+                    this.ActiveControl = okButton;
                 }
                 else
                 {
@@ -154,7 +154,7 @@ namespace App.Dialogs
             PositionControls();
         }
 
-        public void OnFlagChanged(object sender, System.EventArgs e) { dx(sender, e); PositionControls(); }
+        public void OnPositionChanged(object sender, System.EventArgs e) { PositionComboChanged(sender, e); PositionControls(); }
         
         private void SetFolderFromFilePath(string value) {
             // Everything before the last Text133 becomes the folder. A value without Text133
@@ -327,52 +327,52 @@ namespace App.Dialogs
         #endregion
 
         public override void LoadFromSelectedItem(System.Windows.Forms.ListView lv) {
-            base.dy(lv);
+            base.LoadFromSelectedItem(lv);
 
-            if (dz() == SettingKind.Edit)
+            if (GetSettingKind() == SettingKind.Edit)
             {
                 // Sub-item 1 holds the stored combined value, and sub-item 2 is compared with
                 // Text49 to set the flag. The flag is only ever set to true here, never cleared.
                 LoadValue(lv.SelectedItems[0].SubItems[1].Text);
 
                 if (lv.SelectedItems[0].SubItems[2].Text.Equals(StringTable.Text49()))
-                    this.dp.Checked = true;
+                    this.adminCheck.Checked = true;
             }
         }
 
         public void WireEvents() {
-            dq.Click += this.eg;
-            dr.Click += this.ei;
-            dp.CheckedChanged += this.ea;
-            dn.CheckedChanged += this.dz;
-            dd.SelectedIndexChanged += this.eb;
-            df.SelectedIndexChanged += this.OnFlagChanged;
-            dg.Click += this.dy;
-            dm.Click += this.ed;
+            okButton.Click += this.OkButtonClick;
+            cancelButton.Click += this.CancelButtonClick;
+            adminCheck.CheckedChanged += this.AdminCheckChanged;
+            portableCheck.CheckedChanged += this.PortableCheckChanged;
+            screenCombo.SelectedIndexChanged += this.ScreenComboChanged;
+            positionCombo.SelectedIndexChanged += this.OnPositionChanged;
+            positionButton.Click += this.PositionButtonClick;
+            timeoutButton.Click += this.TimeoutButtonClick;
         }
 
         public void Run() {
-            ed(this);        
+            ApplyStyle(this);        
         }
 
         /// <summary>
-        /// Rows below df are restacked because dh may be hidden or resized. dl sits 15 pixels under
-        /// dh when dh is visible, otherwise 15 pixels under df, and dn and dp follow at 15 and 10
-        /// pixel gaps.
+        /// Rows below the position combo are restacked because the grid may be hidden or resized.
+        /// The timeout combo sits 15 pixels under the grid when it is visible, otherwise 15 pixels
+        /// under the position combo, and the portable and admin boxes follow at 15 and 10 pixel gaps.
         /// </summary>
         public void PositionControls() {
             // layout
-            if (dh.Visible)
-                dl.Top = dh.Top + dh.Height + 15;
+            if (positionGrid.Visible)
+                timeoutCombo.Top = positionGrid.Top + positionGrid.Height + 15;
             else
-                dl.Top = df.Top + df.Height + 15;
-            dk.Top = dl.Top;
-            dm.Top = dl.Top - 1;
+                timeoutCombo.Top = positionCombo.Top + positionCombo.Height + 15;
+            timeoutLabel.Top = timeoutCombo.Top;
+            timeoutButton.Top = timeoutCombo.Top - 1;
 
-            dn.Top = dl.Top + dl.Height + 15;
-            dp.Top = dn.Top + dn.Height + 10;
+            portableCheck.Top = timeoutCombo.Top + timeoutCombo.Height + 15;
+            adminCheck.Top = portableCheck.Top + portableCheck.Height + 10;
 
-            dy(dp);          
+            PlaceButtonsBelow(adminCheck);          
         }
     }
 }
