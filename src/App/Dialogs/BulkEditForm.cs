@@ -34,69 +34,69 @@ namespace App.Dialogs {
             this.SuspendLayout();
             this.stateLabel.Location = new Point(8, 20);
             this.stateLabel.Name = Localization.StringTable.Text234();
-            this.stateLabel.Size = new Size(0x5d, 0x17);
+            this.stateLabel.Size = new Size(93, 23);
             this.stateLabel.TabIndex = 0;
             this.stateLabel.TextAlign = ContentAlignment.MiddleLeft;
             this.stateCombo.DropDownStyle = ComboBoxStyle.DropDownList;
             this.stateCombo.FormattingEnabled = true;
-            this.stateCombo.Location = new Point(0x6b, 20);
-            this.stateCombo.Size = new Size(0x55, 0x17);
+            this.stateCombo.Location = new Point(107, 20);
+            this.stateCombo.Size = new Size(85, 23);
             this.stateCombo.TabIndex = 1;
-            this.screenLabel.Location = new Point(8, 0x3a);
+            this.screenLabel.Location = new Point(8, 58);
             this.screenLabel.Name = Localization.StringTable.Text232();
-            this.screenLabel.Size = new Size(0x5d, 0x17);
+            this.screenLabel.Size = new Size(93, 23);
             this.screenLabel.TabIndex = 2;
             this.screenLabel.TextAlign = ContentAlignment.MiddleLeft;
             this.screenCombo.DropDownStyle = ComboBoxStyle.DropDownList;
             this.screenCombo.FormattingEnabled = true;
-            this.screenCombo.Location = new Point(0x6b, 0x3a);
+            this.screenCombo.Location = new Point(107, 58);
             this.screenCombo.Name = Localization.StringTable.Text233();
-            this.screenCombo.Size = new Size(0x55, 0x17);
+            this.screenCombo.Size = new Size(85, 23);
             this.screenCombo.TabIndex = 3;
-            this.timeoutLabel.Location = new Point(8, 0x60);
+            this.timeoutLabel.Location = new Point(8, 96);
             this.timeoutLabel.Name = Localization.StringTable.Text796();
-            this.timeoutLabel.Size = new Size(0x5d, 0x17);
+            this.timeoutLabel.Size = new Size(93, 23);
             this.timeoutLabel.TabIndex = 4;
             this.timeoutLabel.TextAlign = ContentAlignment.MiddleLeft;
-            this.timeoutButton.Image = (Image) ImageResources.GetBitmap4();
+            this.timeoutButton.Image = ImageResources.GetBitmap4();
             this.timeoutCombo.DropDownStyle = ComboBoxStyle.DropDownList;
             this.timeoutCombo.FormattingEnabled = true;
-            this.timeoutCombo.Location = new Point(0x6b, 0x60);
+            this.timeoutCombo.Location = new Point(107, 96);
             this.timeoutCombo.Name = Localization.StringTable.Text797();
-            this.timeoutCombo.Size = new Size(0x55, 0x17);
+            this.timeoutCombo.Size = new Size(85, 23);
             this.timeoutCombo.TabIndex = 5;
-            this.timeoutButton.Location = new Point(0xcf, 0x5f);
+            this.timeoutButton.Location = new Point(207, 95);
             this.timeoutButton.Name = Localization.StringTable.Text798();
-            this.timeoutButton.Size = new Size(0x19, 0x19);
+            this.timeoutButton.Size = new Size(25, 25);
             this.timeoutButton.TabIndex = 6;
             this.timeoutButton.UseVisualStyleBackColor = true;
             this.portableCheck.CheckAlign = ContentAlignment.MiddleRight;
-            this.portableCheck.Location = new Point(8, 0x86);
+            this.portableCheck.Location = new Point(8, 134);
             this.portableCheck.Name = Localization.StringTable.Text363();
-            this.portableCheck.Size = new Size(0x73, 0x17);
+            this.portableCheck.Size = new Size(115, 23);
             this.portableCheck.TabIndex = 7;
             this.portableCheck.UseVisualStyleBackColor = true;
             this.adminCheck.CheckAlign = ContentAlignment.MiddleRight;
-            this.adminCheck.Location = new Point(8, 0xa7);
+            this.adminCheck.Location = new Point(8, 167);
             this.adminCheck.Name = Localization.StringTable.Text816();
-            this.adminCheck.Size = new Size(0x73, 0x17);
+            this.adminCheck.Size = new Size(115, 23);
             this.adminCheck.TabIndex = 8;
             this.adminCheck.UseVisualStyleBackColor = true;
-            this.okButton.Location = new Point(0x20, 210);
+            this.okButton.Location = new Point(32, 210);
             this.okButton.Name = Localization.StringTable.Text2();
-            this.okButton.Size = new Size(0x4b, 0x1b);
+            this.okButton.Size = new Size(75, 27);
             this.okButton.TabIndex = 100;
             this.okButton.UseVisualStyleBackColor = true;
             this.cancelButton.DialogResult = DialogResult.Cancel;
-            this.cancelButton.Location = new Point(0x75, 210);
+            this.cancelButton.Location = new Point(117, 210);
             this.cancelButton.Name = Localization.StringTable.Text0();
-            this.cancelButton.Size = new Size(0x4b, 0x1b);
-            this.cancelButton.TabIndex = 0x65;
+            this.cancelButton.Size = new Size(75, 27);
+            this.cancelButton.TabIndex = 101;
             this.cancelButton.UseVisualStyleBackColor = true;
             base.AutoScaleDimensions = new SizeF(7f, 15f);
             base.AutoScaleMode = AutoScaleMode.Font;
             base.CancelButton = this.cancelButton;
-            base.ClientSize = new Size(0xcb, 0xf9);
+            base.ClientSize = new Size(203, 249);
             base.Controls.Add(this.screenLabel);
             base.Controls.Add(this.screenCombo);
             base.Controls.Add(this.stateLabel);
@@ -150,42 +150,42 @@ namespace App.Dialogs {
         /// with fewer than two entries selected a message is shown and the form closes.
         /// </summary>
         private void OnFormLoad(object sender, EventArgs e) {
-            int category;
-            bool active;
-            int value;
-            int flag;
-            bool option = false;
-            bool categoryDiffers = false;
-            bool activeDiffers = false;
-            bool valueDiffers = false;
-            bool flagDiffers = false;
-            bool optionDiffers = false;
-            // Category, value and flag come from sub-item tags, read as integers and used directly
+            int state;
+            bool portable;
+            int screen;
+            int timeout;
+            bool admin = false;
+            bool stateDiffers = false;
+            bool portableDiffers = false;
+            bool screenDiffers = false;
+            bool timeoutDiffers = false;
+            bool adminDiffers = false;
+            // State, screen and timeout come from sub-item tags, read as integers and used directly
             // as combo indexes.
-            category = Convert.ToInt32(this.listView.SelectedItems[0].SubItems[3].Tag);
-            value = Convert.ToInt32(this.listView.SelectedItems[0].SubItems[4].Tag);
-            flag = Convert.ToInt32(this.listView.SelectedItems[0].SubItems[7].Tag);
-            active = FileNames.IsRelative(this.listView.SelectedItems[0].SubItems[1].Text);
-            option = this.listView.SelectedItems[0].SubItems[2].Text.Equals(Localization.StringTable.Text49());
+            state = Convert.ToInt32(this.listView.SelectedItems[0].SubItems[3].Tag);
+            screen = Convert.ToInt32(this.listView.SelectedItems[0].SubItems[4].Tag);
+            timeout = Convert.ToInt32(this.listView.SelectedItems[0].SubItems[7].Tag);
+            portable = FileNames.IsRelative(this.listView.SelectedItems[0].SubItems[1].Text);
+            admin = this.listView.SelectedItems[0].SubItems[2].Text.Equals(Localization.StringTable.Text49());
             this.allOptionsKnown = true;
             if (this.listView.SelectedItems.Count > 1) {
                 for (int i = 1; i < this.listView.SelectedItems.Count; i++) {
-                    if (!(Convert.ToInt32(this.listView.SelectedItems[i].SubItems[3].Tag) == category)) {
-                        categoryDiffers = true;
+                    if (!(Convert.ToInt32(this.listView.SelectedItems[i].SubItems[3].Tag) == state)) {
+                        stateDiffers = true;
                     }
-                    if (!(Convert.ToInt32(this.listView.SelectedItems[i].SubItems[4].Tag) == value)) {
-                        valueDiffers = true;
+                    if (!(Convert.ToInt32(this.listView.SelectedItems[i].SubItems[4].Tag) == screen)) {
+                        screenDiffers = true;
                     }
-                    if (!(Convert.ToInt32(this.listView.SelectedItems[i].SubItems[7].Tag) == flag)) {
-                        flagDiffers = true;
+                    if (!(Convert.ToInt32(this.listView.SelectedItems[i].SubItems[7].Tag) == timeout)) {
+                        timeoutDiffers = true;
                     }
-                    if (!(FileNames.IsRelative(this.listView.SelectedItems[i].SubItems[1].Text) == active)) {
-                        activeDiffers = true;
+                    if (!(FileNames.IsRelative(this.listView.SelectedItems[i].SubItems[1].Text) == portable)) {
+                        portableDiffers = true;
                     }
                     // A difference counts only when an entry shows the opposite known text; an
                     // unknown text instead clears allOptionsKnown below.
-                    if ((option && this.listView.SelectedItems[i].SubItems[2].Text.Equals(Localization.StringTable.Text177())) || (!option && this.listView.SelectedItems[i].SubItems[2].Text.Equals(Localization.StringTable.Text49()))) {
-                        optionDiffers = true;
+                    if ((admin && this.listView.SelectedItems[i].SubItems[2].Text.Equals(Localization.StringTable.Text177())) || (!admin && this.listView.SelectedItems[i].SubItems[2].Text.Equals(Localization.StringTable.Text49()))) {
+                        adminDiffers = true;
                     }
                     if (!this.listView.SelectedItems[i].SubItems[2].Text.Equals(Localization.StringTable.Text177()) && !this.listView.SelectedItems[i].SubItems[2].Text.Equals(Localization.StringTable.Text49())) {
                         this.allOptionsKnown = false;
@@ -193,45 +193,45 @@ namespace App.Dialogs {
                 }
                 // For a mixed field, an extra item is appended and selected, so the real choices
                 // keep their indexes.
-                if (categoryDiffers) {
+                if (stateDiffers) {
                     this.stateCombo.Items.Add(Localization.StringTable.Text37());
                     this.stateCombo.SelectedIndex = this.stateCombo.Items.Count - 1;
                 } else {
-                    this.stateCombo.SelectedIndex = category;
+                    this.stateCombo.SelectedIndex = state;
                 }
                 if (this.portableCheck != null) {
                     // ThreeState is set after CheckState, so it is already on when the check box
                     // shows Indeterminate.
-                    if (activeDiffers) {
+                    if (portableDiffers) {
                         this.portableCheck.CheckState = CheckState.Indeterminate;
                         this.portableCheck.ThreeState = true;
                     } else {
-                        this.portableCheck.Checked = active;
+                        this.portableCheck.Checked = portable;
                         this.portableCheck.ThreeState = false;
                     }
                 }
-                if (valueDiffers) {
+                if (screenDiffers) {
                     this.screenCombo.Items.Add(Localization.StringTable.Text37());
                     this.screenCombo.SelectedIndex = this.screenCombo.Items.Count - 1;
                 } else {
-                    this.screenCombo.SelectedIndex = value;
+                    this.screenCombo.SelectedIndex = screen;
                 }
-                if (flagDiffers) {
+                if (timeoutDiffers) {
                     this.timeoutCombo.Items.Add(Localization.StringTable.Text37());
                     this.timeoutCombo.SelectedIndex = this.timeoutCombo.Items.Count - 1;
                 } else {
-                    this.timeoutCombo.SelectedIndex = flag;
+                    this.timeoutCombo.SelectedIndex = timeout;
                 }
                 if (this.adminCheck != null) {
-                    if (optionDiffers) {
+                    if (adminDiffers) {
                         this.adminCheck.CheckState = CheckState.Indeterminate;
                         this.adminCheck.ThreeState = true;
                     } else {
-                        this.adminCheck.Checked = option;
+                        this.adminCheck.Checked = admin;
                         this.adminCheck.ThreeState = false;
                     }
                 }
-                // Hides the option check when any option text is unknown, so the mixed state
+                // Hides the admin check when any type text is unknown, so the mixed state
                 // cannot be edited there.
                 if (!this.allOptionsKnown) {
                     this.adminCheck.Visible = false;
@@ -259,7 +259,7 @@ namespace App.Dialogs {
         }
         
         /// <summary>
-        /// Focuses the option check when it is shown and the active check otherwise.
+        /// Focuses the admin check when it is shown and the portable check otherwise.
         /// </summary>
         public void FocusActiveControl() {
             if (this.adminCheck.Visible) {
