@@ -660,14 +660,14 @@ public class FileListForm : Form
     #endregion
     #endregion
     #region Button-Tool
-    private void tooltips(object sender, EventArgs e)
+    private void RunLicenseTool(object sender, EventArgs e)
     {
         ItemParser.Run(StringTable.Text216());
     }
     #endregion
     // Open all files in the list
     #region Button-Clear
-    private void ClearAll(object sender, EventArgs e)
+    private void OpenAll(object sender, EventArgs e)
     {
         bool isConfirmToClear = false;
         // With 20 or more items the user is asked first; answering No sets the flag and nothing is
@@ -818,7 +818,7 @@ public class FileListForm : Form
     #endregion
     // Open selected files
     #region Sort
-    private void FileSort(object sender, EventArgs e)
+    private void OpenSelected(object sender, EventArgs e)
     {
         // Opens only the selected items.
         FileDoubleClickRun();
@@ -849,12 +849,12 @@ public class FileListForm : Form
     #endregion
     // Restart with the configuration file and close this instance
     #region Restart
-    private void OptimizedConfig(object sender, EventArgs e)
+    private void RestartClick(object sender, EventArgs e)
     {
-        StartOptimizing();
+        Restart();
     }
 
-    private void StartOptimizing()
+    private void Restart()
     {
         // The settings are saved first, so the new instance reads them. Process.Start then runs
         // on a separate thread, and this one exits without waiting for it.
@@ -950,7 +950,7 @@ public class FileListForm : Form
         this.ExitButton.Text = StringTable.Text219();
         this.ExitButton.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
         this.ExitButton.UseVisualStyleBackColor = true;
-        this.ExitButton.Click += new System.EventHandler(this.ClearAll);
+        this.ExitButton.Click += new System.EventHandler(this.OpenAll);
         // 
         // ClearButton
         // 
@@ -963,7 +963,7 @@ public class FileListForm : Form
         this.ClearButton.Text = StringTable.Text222();
         this.ClearButton.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
         this.ClearButton.UseVisualStyleBackColor = true;
-        this.ClearButton.Click += new System.EventHandler(this.FileSort);
+        this.ClearButton.Click += new System.EventHandler(this.OpenSelected);
         // 
         // FileList
         // 
@@ -1015,7 +1015,7 @@ public class FileListForm : Form
         this.OpenConfigButton.Text = StringTable.Text231();
         this.OpenConfigButton.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
         this.OpenConfigButton.UseVisualStyleBackColor = true;
-        this.OpenConfigButton.Click += new System.EventHandler(this.OptimizedConfig);
+        this.OpenConfigButton.Click += new System.EventHandler(this.RestartClick);
         // 
         // label2
         // 
@@ -1063,7 +1063,7 @@ public class FileListForm : Form
         this.configToolButton.Size = new System.Drawing.Size(25, 25);
         this.configToolButton.TabIndex = 8;
         this.configToolButton.UseVisualStyleBackColor = true;
-        this.configToolButton.Click += new System.EventHandler(this.tooltips);
+        this.configToolButton.Click += new System.EventHandler(this.RunLicenseTool);
         // 
         // chkTile
         // 
