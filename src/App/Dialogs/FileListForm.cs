@@ -75,7 +75,7 @@ public class FileListForm : Form
     // Large icon image list for the file list
     ImageList ImageList_large = new ImageList();
     // Number of entries in the file list
-    int AppCouple = 0;
+    int EntryCount = 0;
     // processOnSize and processOnClose work together to ask user whether save current dialog state
     bool processOnClose = false;
     /// <summary>
@@ -107,10 +107,10 @@ public class FileListForm : Form
         int AppListTagCount = 0;
         try
         {
-            // The array is sized from AppCouple, so ReadAndSetWindowState must run first. An item
+            // The array is sized from EntryCount, so ReadAndSetWindowState must run first. An item
             // element beyond that count throws IndexOutOfRangeException, which the catch below
             // reports, and the rest of the file is not read.
-            WFD = new FileEntry[AppCouple];
+            WFD = new FileEntry[EntryCount];
             while (xmlConfigReader.Read())
             {
                 switch (xmlConfigReader.NodeType)
@@ -356,7 +356,7 @@ public class FileListForm : Form
             comboTTRow.Items.Add(Catalog.Items[i].Name);
         }
         comboTTCol.Items.AddRange(ModeNames.Names);
-        // This must run before ReadConfigFile because it sets AppCouple, and after the combo items
+        // This must run before ReadConfigFile because it sets EntryCount, and after the combo items
         // exist because it sets their SelectedIndex. A stored index beyond the item count throws
         // and skips the remaining settings.
         ReadAndSetWindowState();
@@ -445,11 +445,11 @@ public class FileListForm : Form
                 {
                     // A missing or empty count gives 0 items. A non-integer throws, is reported,
                     // and skips every setting after it.
-                    AppCouple = int.Parse(tempValue);
+                    EntryCount = int.Parse(tempValue);
                 }
                 else
                 {
-                    AppCouple = 0;
+                    EntryCount = 0;
                 }
             }
             else
@@ -460,11 +460,11 @@ public class FileListForm : Form
                     tempValue = targetNode.InnerText;
                     if (tempValue != null && tempValue.Length > 0)
                     {
-                        AppCouple = int.Parse(tempValue);
+                        EntryCount = int.Parse(tempValue);
                     }
                     else
                     {
-                        AppCouple = 0;
+                        EntryCount = 0;
                     }
                 }
             }
