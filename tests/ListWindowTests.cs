@@ -11,7 +11,7 @@ using Xunit;
 using static Tests.Helpers;
 
 namespace Tests {
-    /// <summary>The list window's jobs, run on list files as the program runs them.</summary>
+    /// <summary>The list window, run on list files as the program runs it.</summary>
     public class ListWindowTests {
         static readonly string Separator = StringTable.Text246();
 

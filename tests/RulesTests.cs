@@ -5,7 +5,7 @@ using Localization;
 using Xunit;
 
 namespace Tests {
-    /// <summary>The rules the jobs rest on: joined program values, stored flags, portable paths.</summary>
+    /// <summary>Joined program values, stored flags and portable paths.</summary>
     public class RulesTests {
         [Fact]
         public void JoinedProgramValueSplitsIntoFileParametersAndFolder() {

@@ -29,7 +29,7 @@ namespace App.Dialogs {
         protected internal Button cancelButton;
 
         /// <summary>The wait time's default: index 2 of LevelCatalog.Levels.</summary>
-        private const int DefaultLevel = 2;
+        internal const int DefaultLevel = 2;
         private SettingKind settingKind;
         private int itemIndex;
         /// <summary>The position's cell in a 3 by 3 grid of the screen, 0 to 8 (sub-item 6).</summary>
